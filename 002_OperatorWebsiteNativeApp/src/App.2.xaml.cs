@@ -1,8 +1,6 @@
-using Operator.Website.NativeApp.Resources.Classes.SystemResources;
+using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Helpers;
-using Operator.Website.NativeApp.Resources.Repository;
-using Operator.Website.NativeApp.Services.User;
 using Operator.Website.NativeApp.ViewModels;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
@@ -11,28 +9,17 @@ using Singular;
 using System.Net.Http;
 using Polly;
 using Plugin.FirebasePushNotification;
-using Operator.NativeApp.Resources.Repository.Operator;
-using Operator.NativeApp.Shared.Services;
-using Operator.NativeApp.Shared.Services.Operator.EmailAddress;
 using Operator.Website.NativeApp.Pages;
-using Operator.Website.NativeApp.Resources.Classes.Models.Operator.MemberSocialMedia;
-using Operator.Website.NativeApp.Resources.Services.SingularCan;
-using Operator.Website.NativeApp.Services;
-using Operator.Website.NativeApp.Services.User.UserRegistration;
-using Operator.Website.NativeApp.Services.User.UserRegistration.Interfaces;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 using SQLite;
 using Newtonsoft.Json;
-using Operator.Website.NativeApp.Services.User.UserRegistration.Dto;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Http;
-using Operator.Website.NativeApp.Services.Firebase.Notification;
 using Plugin.Fingerprint;
 using Polly.Extensions.Http;
 using Polly.Timeout;
 using Operator.Website.NativeApp.Resources.Helpers;
-using Operator.Website.NativeApp.Resources.Services;
 
 namespace Operator.Website.NativeApp
 {

@@ -13,9 +13,6 @@ using Singular.CorePlatform.NativeClientAPI.Helpers;
 using Singular.CorePlatform.NativeClientAPI.Interfaces;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Responses;
-using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Responses.Custom;
-using Singular.CorePlatform.NativeClientAPI.Models.Custom;
-using Singular.CorePlatform.NativeClientAPI.Models.Custom.CoreClientModels;
 using Singular.CorePlatform.NativeClientAPI.Services;
 using System;
 using System.Net;
@@ -23,6 +20,7 @@ using System.Net.Http;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 [assembly: XamlCompilation(XamlCompilationOptions.Compile)]
 namespace Operator.Website.NativeApp

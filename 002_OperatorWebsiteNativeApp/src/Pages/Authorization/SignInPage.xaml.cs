@@ -1,8 +1,6 @@
-using Operator.Website.NativeApp.Resources.Styling;
 
 using Xamarin.Forms;
 
-using static Operator.Website.NativeApp.Resources.Styling.ColorResources;
 
 namespace Operator.Website.NativeApp.Pages.Authorization
 {

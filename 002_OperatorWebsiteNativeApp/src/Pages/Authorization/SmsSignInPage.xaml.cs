@@ -1,4 +1,3 @@
-using Operator.Website.NativeApp.Services;
 using Operator.Website.NativeApp.ViewModels.Authorization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,4 @@
-using Operator.Website.NativeApp.Resources.Classes.SystemResources;
+using Operator.Website.NativeApp.Resources.Classes;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,6 @@
 using System;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

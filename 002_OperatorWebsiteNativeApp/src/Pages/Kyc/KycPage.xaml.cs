@@ -2,13 +2,11 @@ using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Operator.Website.NativeApp.Resources.Styles.Page;
 using Operator.Website.NativeApp.ViewModels.Kyc;
 
 namespace Operator.Website.NativeApp.Pages.Kyc
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Pages/Kyc/KycPage.xaml")]
     public partial class KycPage : ContentPage
     {
         /// <summary>

@@ -1,5 +1,4 @@
 using Operator.Website.NativeApp.Resources.CustomObjects;
-using Operator.Website.NativeApp.Resources.Localization;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using Operator.Website.NativeApp.Helpers;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

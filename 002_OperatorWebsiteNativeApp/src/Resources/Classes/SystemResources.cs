@@ -48,7 +48,7 @@ namespace Operator.Website.NativeApp.Resources.Classes
         private BalanceObject _currentBalance;
         private AuthorizationFromEnum _authorizationFrom;
         private bool _appIsRunning;
-        public static ITransaction LoadHomePageTimeTransaction;
+        public static ITransactionTracer LoadHomePageTimeTransaction;
         public static string SentryDeviceTypeTag = "app_type";
         #endregion
         /// <summary>

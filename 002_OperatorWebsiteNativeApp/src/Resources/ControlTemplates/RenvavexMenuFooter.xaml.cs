@@ -1,8 +1,5 @@
-using Operator.Website.NativeApp.Resources.Classes.SystemResources;
+using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
-using Operator.Website.NativeApp.Resources.DependancyServcies.Device;
-using Operator.Website.NativeApp.Resources.DependancyServcies.PopUp;
-using Operator.Website.NativeApp.Resources.Views.Sports.Scoop.CompetitionScoopDetail;
 using System;
 using System.Linq;
 using Xamarin.CommunityToolkit.Extensions;

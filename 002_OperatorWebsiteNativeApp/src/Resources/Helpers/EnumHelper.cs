@@ -1,4 +1,3 @@
-using Operator.Website.NativeApp.CustomControls.FormControls;
 using Operator.Website.NativeApp.Pages;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Singular.CorePlatform.NativeClientAPI.Models;

@@ -2,7 +2,6 @@ using System;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Helpers;
 using System.Threading.Tasks;
-using Operator.Website.NativeApp.CustomControls;
 using Xamarin.Forms;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 

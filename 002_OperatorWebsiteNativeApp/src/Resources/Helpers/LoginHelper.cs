@@ -1,6 +1,5 @@
-using Operator.Website.NativeApp.CustomControls;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient;

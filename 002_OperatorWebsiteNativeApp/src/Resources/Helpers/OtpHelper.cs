@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient;

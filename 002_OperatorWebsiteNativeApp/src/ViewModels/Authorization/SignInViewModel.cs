@@ -2,7 +2,6 @@ using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.DependencyServices;
 using Operator.Website.NativeApp.Resources.Helpers;
-using Operator.Website.NativeApp.Views.Authorization;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

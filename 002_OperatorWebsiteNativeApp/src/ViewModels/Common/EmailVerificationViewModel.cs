@@ -5,7 +5,7 @@ using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Responses;
 using System;
 using System.Threading.Tasks;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterProperty;
 using Operator.Website.NativeApp.Resources.Helpers;

@@ -12,6 +12,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
 using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using Db = Operator.Website.NativeApp.Resources.Database.Db;
 
 namespace Operator.Website.NativeApp.ViewModels.Common
 {

@@ -3,7 +3,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
     using Resources.Classes;
     using Resources.CustomObjects;
     using Resources.Helpers;
-    using Resources.Classes.MessagingCenterEventArgs;
+    using static Resources.Classes.MessagingCenterEventArgs;
     using PhoneNumbers;
     using Resources.Database;
     using Resources.Database.Db;

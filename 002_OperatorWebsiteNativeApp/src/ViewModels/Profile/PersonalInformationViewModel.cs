@@ -1,6 +1,6 @@
 using Operator.Website.NativeApp.Pages.Profile;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Extensions;

@@ -1,6 +1,6 @@
 using Operator.Website.NativeApp.Resources;
 using Operator.Website.NativeApp.Resources.Classes;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.Configs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Helpers;

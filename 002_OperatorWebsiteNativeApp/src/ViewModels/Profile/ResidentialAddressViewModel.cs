@@ -1,6 +1,6 @@
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Helpers;
-using Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Responses;

@@ -1,6 +1,6 @@
 #region Using Directives
 
-using Operator.Website.NativeApp.Pages.MessageBoxPage;
+using Operator.Website.NativeApp.Pages;
 using Operator.Website.NativeApp.Pages.Trakings;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.DependencyServices;

@@ -4,7 +4,6 @@ using Operator.Website.NativeApp.Resources;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;
-using Operator.Website.NativeApp.Resources.Resx;
 using Operator.Website.NativeApp.ViewModels.Common;
 
 using Xamarin.Forms;

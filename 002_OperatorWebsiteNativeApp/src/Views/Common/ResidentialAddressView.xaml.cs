@@ -10,7 +10,6 @@ namespace Operator.Website.NativeApp.Views.Common
     /// The rendering depends on the <see cref="SharedViewsTypeEnum"/>, either
     /// allowing modifications or only displaying the information.
     /// </summary>
-    [XamlFilePathAttribute("Views/Common/ResidentialAddressView.xaml")]
     public partial class ResidentialAddressView : ContentView
     {
         #region Binding Properties

@@ -1,0 +1,11 @@
+namespace Operator.Website.NativeApp.Resources.CustomObjects
+{
+    public enum AlertTypeEnum
+    {
+        Normal,
+        Success,
+        Error,
+        Confirmation,
+        NoClose
+    }
+}

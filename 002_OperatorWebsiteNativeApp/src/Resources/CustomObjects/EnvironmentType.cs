@@ -1,0 +1,8 @@
+namespace Operator.Website.NativeApp.Resources.CustomObjects
+{
+    public enum EnvironmentType
+    {
+        Production,
+        Development
+    }
+}

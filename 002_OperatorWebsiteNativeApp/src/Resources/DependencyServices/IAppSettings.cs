@@ -1,0 +1,7 @@
+namespace Operator.Website.NativeApp.Resources.DependencyServices
+{
+    public interface IAppSettings
+    {
+        void OpenAppSettings();
+    }
+}
