@@ -5,6 +5,7 @@ namespace Singular.CorePlatform.NativeClientAPI.Models.CoreClient
     /// </summary>
     public enum OtpChannel
     {
+        None = 0,
         Email = 0b_0000_0001,
         TelephoneSms = 0b_0000_0010,
         TelephoneVoice = 0b_0000_0100

@@ -48,5 +48,10 @@ namespace Operator.Website.NativeApp.Pages
         public string CloseTextKey { get; set; }
         public string AcceptTextKey { get; set; }
         public string CancelTextKey { get; set; }
+
+        /// <summary>
+        /// Transparent leaves the popup's own background.
+        /// </summary>
+        public Color BackgroundColor { get; set; } = Color.Transparent;
     }
 }

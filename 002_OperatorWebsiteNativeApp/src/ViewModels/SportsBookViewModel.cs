@@ -548,7 +548,7 @@ namespace Operator.Website.NativeApp.ViewModels
                         {
                             Url = result.Url
                         };
-                        SystemResources.GoTo(nameof(Pages.Classes.WebViewPage), passData);
+                        SystemResources.GoTo(nameof(Pages.Common.WebViewPage), passData);
                     }
                     else if (result.Action == Resources.CustomObjects.SportsWebTypesEnum.OpenDeposit)
                     {
@@ -626,7 +626,7 @@ namespace Operator.Website.NativeApp.ViewModels
                         Title = LanguageHelper.GetString("Deposit"),
                         Url = Resources.Configs.SolmeDexStaticData.GetUrl(Resources.Configs.UrlType.Deposit)
                     };
-                    SystemResources.GoTo(nameof(Pages.Classes.WebViewPage), passData);
+                    SystemResources.GoTo(nameof(Pages.Common.WebViewPage), passData);
                 }
                 catch (Exception ex)
                 {
@@ -669,7 +669,7 @@ namespace Operator.Website.NativeApp.ViewModels
                         Title = LanguageHelper.GetString("GamblingInvolves"),
                         Url = Resources.Configs.SolmeDexStaticData.GetUrl(Resources.Configs.UrlType.GamblingInvolves),
                     };
-                    SystemResources.GoTo(nameof(Pages.Classes.WebViewPage), passData);
+                    SystemResources.GoTo(nameof(Pages.Common.WebViewPage), passData);
                 }
                 catch (Exception ex)
                 {

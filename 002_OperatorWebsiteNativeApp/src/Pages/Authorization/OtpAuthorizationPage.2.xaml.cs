@@ -7,6 +7,11 @@ namespace Operator.Website.NativeApp.Pages.Authorization
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OtpAuthorizationPage : ContentPage
     {
+        /// <summary>
+        /// The hidden entry that takes the typed code; the digit cells only show it.
+        /// </summary>
+        private CustomClearEntry MainEntry;
+
         public OtpAuthorizationPage()
         {
             InitializeComponent();
@@ -37,6 +42,27 @@ namespace Operator.Website.NativeApp.Pages.Authorization
 
                 return entry;
             });
+        }
+
+        /// <summary>
+        /// A tap on the digit cells gives the keyboard to the hidden entry.
+        /// </summary>
+        private void OnTextButtonClicked(object sender, System.EventArgs e)
+        {
+            MainEntry.Focus();
+        }
+
+        /// <summary>
+        /// Builds one digit cell for the page's OtpItemTemplate.
+        /// </summary>
+        private sealed class OtpItemTemplateLoader
+        {
+            internal OtpAuthorizationPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return CreateCellTemplate().CreateContent();
+            }
         }
     }
 }

@@ -5,6 +5,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
+using Entry = Xamarin.Forms.Entry;
+using ScrollView = Xamarin.Forms.ScrollView;
 
 namespace Operator.Website.NativeApp.Pages.Authorization;
 

@@ -37,7 +37,7 @@ namespace Operator.Website.NativeApp.Pages.Common
 
             // Sent on every close, whether by a tap or cancel, so listeners waiting for a country
             // always get a reply; a null payload here stands for no new selection.
-            MessagingCenter.Send(new Resources.Classes.MessagingCenterEventArgs.CountrySelected(null), Resources.Classes.MessagingCenterProperty.CountrySelected);
+            MessagingCenter.Send(new Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs.CountrySelected(null), Operator.Website.NativeApp.Resources.Classes.MessagingCenterProperty.CountrySelected);
         }
 
         /// <summary>

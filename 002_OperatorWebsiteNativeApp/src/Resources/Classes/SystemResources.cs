@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Operator.Website.NativeApp.Pages;
+using Operator.Website.NativeApp.Pages.Common;
 using Operator.Website.NativeApp.Resources.Controls;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;

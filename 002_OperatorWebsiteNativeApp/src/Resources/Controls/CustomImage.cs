@@ -64,7 +64,7 @@ namespace Operator.Website.NativeApp.Resources.Controls
             typeof(bool),
             typeof(CustomImage),
             defaultValue: false,
-            bindingMode: BindingMode.OneWay
+            defaultBindingMode: BindingMode.OneWay
         );
 
         /// <summary>

@@ -14,6 +14,11 @@ namespace Operator.Website.NativeApp.Resources.Controls
         /// </summary>
         public static readonly BindableProperty SelectedTextColorProperty = BindableProperty.Create(nameof(SelectedTextColor), typeof(Color?), typeof(CustomLabel));
 
+        /// <summary>
+        /// The text colour from before the label was selected, put back when it is deselected.
+        /// </summary>
+        private Color NormalColor;
+
         public CustomLabel()
         {
             try

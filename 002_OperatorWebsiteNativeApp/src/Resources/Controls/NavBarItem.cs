@@ -180,10 +180,9 @@ namespace Operator.Website.NativeApp.Resources.Controls
             }
         }
 
-        /// <summary>
-        /// The backing fields for the two colors are declared in another part of this partial
-        /// class.
-        /// </summary>
+        private Color _textColor;
+        private Color _selectedTextColor;
+
         public Color TextColor
         {
             get

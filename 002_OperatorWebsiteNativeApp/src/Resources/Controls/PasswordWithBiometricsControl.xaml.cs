@@ -2,7 +2,6 @@
 using System;
 using Operator.Website.NativeApp.Resources.Classes;
 using Rg.Plugins.Popup.Extensions;
-using SingularCoreClientAPILibrary.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Operator.Website.NativeApp.Resources.Controls;
 
-[XamlFilePath(@"Resources/Controls/PhoneNumberEntryControl.xaml")]
 public partial class PhoneNumberEntryControl : Grid
 {
     public static readonly BindableProperty PhoneNumberProperty =

@@ -40,7 +40,7 @@ namespace Operator.Website.NativeApp.Resources.CustomObjects
                 if (DocumentStatus == null)
                     return Color.Transparent;
 
-                switch (DocumentStatus)
+                switch ((DocumentStatusEnum?)DocumentStatus)
                 {
                     case DocumentStatusEnum.Rejected:
                         return (Color)Application.Current.Resources["ColorErrorDark"];
@@ -83,7 +83,7 @@ namespace Operator.Website.NativeApp.Resources.CustomObjects
                 if (DocumentStatus == null)
                     return null;
 
-                switch (DocumentStatus)
+                switch ((DocumentStatusEnum?)DocumentStatus)
                 {
                     case DocumentStatusEnum.Rejected:
                         return "AlertCircleRed";

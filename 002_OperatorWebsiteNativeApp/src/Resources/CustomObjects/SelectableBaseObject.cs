@@ -9,6 +9,7 @@ namespace Operator.Website.NativeApp.Resources.CustomObjects
     public class SelectableBaseObject : ObservableObject
     {
         private bool _isSelected;
+        private CustomItemPositionEnum _itemPosition = CustomItemPositionEnum.Alone;
 
         public int Id { get; set; }
 
@@ -23,6 +24,19 @@ namespace Operator.Website.NativeApp.Resources.CustomObjects
             {
                 _isSelected = value;
                 OnPropertyChanged(nameof(IsSelected));
+            }
+        }
+
+        /// <summary>
+        /// Place of the row in its list, which decides its rounded corners.
+        /// </summary>
+        public CustomItemPositionEnum ItemPosition
+        {
+            get => _itemPosition;
+            set
+            {
+                _itemPosition = value;
+                OnPropertyChanged(nameof(ItemPosition));
             }
         }
     }

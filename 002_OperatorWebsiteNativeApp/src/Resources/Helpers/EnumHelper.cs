@@ -33,17 +33,17 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                 // Every rejection reason shows the same text; the specific reason is not surfaced
                 // to the user.
                 case DocumentStatus.Rejected:
-                case DocumentStatus.RejectedDocDate:
-                case DocumentStatus.RejectedDocExpired:
-                case DocumentStatus.RejectedDocIllegible:
-                case DocumentStatus.RejectedDocInfo:
-                case DocumentStatus.RejectedDocMissing:
-                case DocumentStatus.RejectedDocName:
-                case DocumentStatus.RejectedDocRevoked:
-                case DocumentStatus.RejectedDocType:
-                case DocumentStatus.RejectedDocType2:
-                case DocumentStatus.RejectedDocType3:
-                case DocumentStatus.RejectedDocUnsigned:
+                case DocumentStatus.RejectedFraud:
+                case DocumentStatus.RejectedExpiredDocument:
+                case DocumentStatus.RejectedNotReadableDocument:
+                case DocumentStatus.RejectedDetailsDontMatch:
+                case DocumentStatus.RejectedNoDocumentImageUploaded:
+                case DocumentStatus.RejectedIncompatibleLanguage:
+                case DocumentStatus.RejectedUnsupportedDocumentCountry:
+                case DocumentStatus.RejectedInvalidDocumentType:
+                case DocumentStatus.RejectedIncompleteDocument:
+                case DocumentStatus.RejectedBadSelfie:
+                case DocumentStatus.RejectedDocumentImageMismatch:
                     return LanguageHelper.GetString("DocumentStatusRejected");
                 case DocumentStatus.Deleted:
                     return LanguageHelper.GetString("DocumentStatusDeleted");

@@ -11,6 +11,20 @@ namespace Operator.Website.NativeApp.Resources.Helpers
     public static class LanguageHelper
     {
 		/// <summary>
+		/// Text resource keys named in code, so a key is checked by the compiler.
+		/// </summary>
+		public enum Keys
+		{
+			ChangePassword,
+			Deposit,
+			NotificationSettings,
+			PersonalInformation,
+			ResponsibleGaming,
+			TransactionHistory,
+			Withdraw
+		}
+
+		/// <summary>
 		/// An explicit user choice wins; otherwise the configured default language, lower-cased, is
 		/// used, falling back to the stored current language when no default is set.
 		/// </summary>

@@ -31,7 +31,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 				{
 					UserIdentifier = username,
 					Password = password,
-					OtpDeliveryChannel = OtpChannel.Sms,
+					OtpDeliveryChannel = OtpChannel.TelephoneSms,
 				};
 				var result = (LoginResponse)await Execute(CoreClientEnum.Login, request);
 

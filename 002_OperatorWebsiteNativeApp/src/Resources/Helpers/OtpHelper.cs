@@ -50,7 +50,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                         {
                             var actionRequest = new GetActionOtpRequest
                             {
-                                ChannelType = OtpChannel.VoiceCall,
+                                ChannelType = OtpChannel.TelephoneVoice,
                                 UserId = await Secure.GetUserId()
                             };
 
@@ -115,7 +115,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                     {
                         var request = new GetActionOtpRequest
                         {
-                            ChannelType = OtpChannel.VoiceCall,
+                            ChannelType = OtpChannel.TelephoneVoice,
                             UserId = await Secure.GetUserId()
                         };
 
@@ -162,7 +162,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 
                 var actionOtpRequest = new GetActionOtpRequest
                 {
-                    ChannelType = OtpChannel.VoiceCall,
+                    ChannelType = OtpChannel.TelephoneVoice,
                     UserId = await Secure.GetUserId()
                 };
 
@@ -220,7 +220,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                         {
                             UserIdentifier = username,
                             Password = password,
-                            OtpDeliveryChannel = OtpChannel.VoiceCall
+                            OtpDeliveryChannel = OtpChannel.TelephoneVoice
                         };
 
                         var resend = await CoreClientHelper.Execute(CoreClientEnum.Login, request);
@@ -236,7 +236,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                         {
                             UserIdentifier = username,
                             Password = password,
-                            OtpDeliveryChannel = OtpChannel.IvrOutbound
+                            OtpDeliveryChannel = OtpChannel.TelephoneVoice
                         };
 
                         var voiceCall = await CoreClientHelper.Execute(CoreClientEnum.Login, request);
@@ -246,7 +246,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                         var request = new LoginOtpRequest
                         {
                             UserIdentifier = username,
-                            LoginType = LoginType.Resend,
+                            LoginType = LoginType.HighSecurity,
                             Otp = res.Code
                         };
 
@@ -330,7 +330,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
             {
                 var request = new GetActionOtpRequest
                 {
-                    ChannelType = OtpChannel.VoiceCall,
+                    ChannelType = OtpChannel.TelephoneVoice,
                     UserId = await Secure.GetUserId()
                 };
 

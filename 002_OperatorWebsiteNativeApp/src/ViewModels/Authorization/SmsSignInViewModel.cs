@@ -86,7 +86,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization {
             try {
                 var request = new Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests.LoginOtpRequest() {
                     UserIdentifier = Username,
-                    LoginType = Singular.CorePlatform.NativeClientAPI.Models.CoreClient.LoginType.Normal,
+                    LoginType = Singular.CorePlatform.NativeClientAPI.Models.CoreClient.LoginType.Sms,
                     Otp = Code
                 };
 
@@ -138,7 +138,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization {
             try {
                 var request = new Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests.GetSmsCodeRequest() {
                     UserIdentifier = Username,
-                    ChannelType = Singular.CorePlatform.NativeClientAPI.Models.CoreClient.OtpChannel.Sms
+                    ChannelType = Singular.CorePlatform.NativeClientAPI.Models.CoreClient.OtpChannel.TelephoneSms
                 };
 
                 var result = (Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Responses.GetSmsCodeResponse)await Resources.Helpers.CoreClientHelper.Execute(CoreClientEnum.GetSmsCode, request);

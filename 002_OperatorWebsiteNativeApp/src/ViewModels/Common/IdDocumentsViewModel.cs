@@ -401,7 +401,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                               // Documents pending approval or already approved are shown read-only
                               // with no save button.
-                              IsEditable = it.DocumentStatus != DocumentStatus.PendingApproval && it.DocumentStatus != DocumentStatus.Approved;
+                              IsEditable = it.DocumentStatus != DocumentStatus.InReview && it.DocumentStatus != DocumentStatus.Verified;
 
                               IsSaveButtonVisible = IsEditable;
 

@@ -4,6 +4,7 @@ using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Database.Db;
 using Operator.Website.NativeApp.Resources.Helpers;
+using Operator.Website.NativeApp.Pages.Common;
 using Operator.Website.NativeApp.Views.Common;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests;

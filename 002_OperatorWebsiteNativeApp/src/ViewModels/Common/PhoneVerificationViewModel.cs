@@ -108,7 +108,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                     var telVerification = new GetTelVerificationCodeRequest
                     {
                         UserId = await Secure.GetUserId(),
-                        ChannelType = ChannelType.SMS,
+                        ChannelType = ChannelType.TelephoneSms,
                         Telephone = GetFullMobileNumber(),
                         UserLang = UserInfo.Language
                     };

@@ -7,6 +7,7 @@ using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Database.Db;
+using Database = Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Helpers;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests;

@@ -168,7 +168,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                 var telVerification = new GetTelVerificationCodeRequest
                 {
                     UserId = await Secure.GetUserId(),
-                    ChannelType = ChannelType.SMS,
+                    ChannelType = ChannelType.TelephoneSms,
                     Telephone = tel,
                     UserLang = Settings.CurrentLanguage
                 };

@@ -238,7 +238,7 @@ namespace Operator.Website.NativeApp.ViewModels.Kyc
                 if (UserInfo != null)
                 {
                     KycVerification.EmailVerified = UserInfo.VerifiedContactChannel == VerifiedContactChannel.Email || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both;
-                    KycVerification.PhoneVerified = UserInfo.VerifiedContactChannel == VerifiedContactChannel.Sms || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both;
+                    KycVerification.PhoneVerified = UserInfo.VerifiedContactChannel == VerifiedContactChannel.Telephone || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both;
 
                     // place_of_birth must parse to a non-zero id; a missing or non-numeric value
                     // leaves it 0 and personal details unverified.

@@ -168,7 +168,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     // Both is counted for email and for SMS, so a Both user shows as verified on
                     // each channel.
                     IsEmailVerified = (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Email || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both);
-                    IsMobileVerified = (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Sms || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both);
+                    IsMobileVerified = (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Telephone || UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both);
                     CanEditCurrency = Settings.UserCanChangeCurrency;
 
                     // Email is editable when it is unverified, when settings allow changes, or

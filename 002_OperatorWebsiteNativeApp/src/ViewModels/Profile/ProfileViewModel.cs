@@ -255,7 +255,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                 {
                     if (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Email)
                         this.VerifiedPercent += 20;
-                    else if (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Mobile)
+                    else if (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Telephone)
                         this.VerifiedPercent += 20;
                     else if (UserInfo.VerifiedContactChannel == VerifiedContactChannel.Both)
                         this.VerifiedPercent += 40;

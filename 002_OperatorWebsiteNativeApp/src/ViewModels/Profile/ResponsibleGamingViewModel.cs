@@ -143,9 +143,9 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                 GetSessionLimitsResponse list = (GetSessionLimitsResponse)await CoreClientHelper.Execute(CoreClientEnum.GetSessionLimits);
                 if (list.StatusCode == StatusCode.Success && list.SessionLimits != null)
                 {
-                    SessionLimits = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.Session);
-                    ActivityCheck = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.ActivityCheck);
-                    SelfExclude = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.SelfExcluded);
+                    SessionLimits = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.SessionDuration);
+                    ActivityCheck = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.RealityCheck);
+                    SelfExclude = list.SessionLimits.FirstOrDefault(s => s.LimitType == LimitType.SelfExclusion);
                 }
             }
             catch (Exception ex)

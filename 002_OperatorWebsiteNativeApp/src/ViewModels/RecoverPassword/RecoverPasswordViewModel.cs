@@ -483,7 +483,7 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
         {
             try
             {
-                SelectedOption = (int)OtpChannel.Mobile;
+                SelectedOption = (int)OtpChannel.TelephoneSms;
                 IsMobileSelected = true;
                 IsEmailSelected = false;
             }

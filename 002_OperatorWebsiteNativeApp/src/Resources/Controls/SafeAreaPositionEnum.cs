@@ -1,0 +1,8 @@
+namespace Operator.Website.NativeApp.Resources.Controls
+{
+    public enum SafeAreaPositionEnum
+    {
+        Top,
+        Bottom
+    }
+}
