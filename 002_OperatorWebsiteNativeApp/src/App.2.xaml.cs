@@ -35,7 +35,7 @@ namespace Operator.Website.NativeApp
         {
             bool isGeoLocation = await SolmeDexServiceHelper.GetIsGeoBlocking();
 
-            if (isGeoLocation)
+            if (!isGeoLocation)
             {
                 // ShowGeoLocation keeps the alert from being shown twice while the location stays
                 // blocked; it is set before the alert is shown.

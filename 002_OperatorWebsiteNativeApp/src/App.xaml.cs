@@ -1,6 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.CustomObjects;
+using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.DependencyServices;
 using Operator.Website.NativeApp.Resources.Helpers;
 using Operator.Website.NativeApp.Resources.Languages;
@@ -50,6 +51,8 @@ namespace Operator.Website.NativeApp
                     keyboardService.OnKeyboardShow += (sender, args) => SystemResources.Resources.KeyboardIsVisible = true;
                     keyboardService.OnKeyboardHide += (sender, args) => SystemResources.Resources.KeyboardIsVisible = false;
                 }
+                CreateHost();
+                InitIsAuthorizedChanged();
                 Init();
             }
             catch (Exception ex)
@@ -190,6 +193,7 @@ namespace Operator.Website.NativeApp
                 // MainPage is assigned only after language and theme are loaded. If anything above
                 // throws, the catch logs the error and no main page is set.
                 MainPage = new AppShell();
+                await LocalData.UpdateConfigurations();
             }
             catch (Exception ex)
             {

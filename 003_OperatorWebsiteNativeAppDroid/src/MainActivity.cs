@@ -33,7 +33,7 @@ namespace Operator.Website.NativeApp.Droid
         /// run after OnCreate has assigned it.
         /// </summary>
         public static MainActivity Instance;
-        private ITransaction loadTransaction;
+        private ITransactionTracer loadTransaction;
 
         /// <summary>
         /// Async void, so OnCreate does not wait for it and its exceptions are caught only by the

@@ -2,6 +2,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Android.App;
 using Plugin.Fingerprint.Abstractions;
 
 namespace Plugin.Fingerprint
@@ -9,6 +10,7 @@ namespace Plugin.Fingerprint
     public static class CrossFingerprint
     {
         static readonly Lazy<IFingerprint> implementation = new Lazy<IFingerprint>(() => new FingerprintImplementation(Device), LazyThreadSafetyMode.ExecutionAndPublication);
+        static Func<Activity> currentActivityResolver;
 
         /// <summary>
         /// The sensor of the stand-in device, whose state a test or the run sets.
@@ -16,6 +18,22 @@ namespace Plugin.Fingerprint
         public static FingerprintDevice Device { get; } = new FingerprintDevice();
 
         public static IFingerprint Current => implementation.Value;
+
+        /// <summary>
+        /// Tells the plugin how to find the activity that the biometric prompt is shown over.
+        /// </summary>
+        public static void SetCurrentActivityResolver(Func<Activity> resolver)
+        {
+            currentActivityResolver = resolver;
+        }
+
+        /// <summary>
+        /// The activity named by the resolver; null when none is set or it has none.
+        /// </summary>
+        internal static Activity ResolveCurrentActivity()
+        {
+            return currentActivityResolver?.Invoke();
+        }
     }
 
     /// <summary>
@@ -57,7 +75,9 @@ namespace Plugin.Fingerprint
             else
             {
                 status = device.UserAnswer;
-                Console.WriteLine("the device shows the biometric prompt \"" + authRequestConfig.Title + "\" (" + authRequestConfig.Reason + "): " + status);
+                Activity activity = CrossFingerprint.ResolveCurrentActivity();
+                string over = activity == null ? string.Empty : " over " + activity.GetType().Name;
+                Console.WriteLine("the device shows the biometric prompt \"" + authRequestConfig.Title + "\" (" + authRequestConfig.Reason + ")" + over + ": " + status);
             }
 
             var result = new FingerprintAuthenticationResult { Status = status };

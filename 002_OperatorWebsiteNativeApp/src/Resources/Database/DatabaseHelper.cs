@@ -19,7 +19,9 @@ namespace Operator.Website.NativeApp.Resources.Database
 				{
 					if (_database == null)
 					{
-						var folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+						// Create: the folder may not exist yet, and without this option its path
+						// would come back empty.
+						var folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create);
 						var dbPath = Path.Combine(folder, "Torsavex.db3");
 						_database = new SQLiteAsyncConnection(dbPath, storeDateTimeAsTicks: true);
 						// Blocks until the table for T exists, so the first query can use it.

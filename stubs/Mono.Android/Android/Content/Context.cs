@@ -14,8 +14,18 @@ namespace Android.Content
     [Register("android/content/Context", DoNotGenerateAcw = true)]
     public abstract class Context : Java.Lang.Object
     {
+        public const string InputMethodService = "input_method";
+
         protected Context()
         {
+        }
+
+        /// <summary>
+        /// The system service of that name; only the input method service exists here.
+        /// </summary>
+        public virtual Java.Lang.Object GetSystemService(string name)
+        {
+            return name == InputMethodService ? new Android.Views.InputMethods.InputMethodManager() : null;
         }
 
         /// <summary>

@@ -24,6 +24,39 @@ namespace Android.Views
 
         public Context Context { get; }
 
+        /// <summary>
+        /// The window whose decor view this is, if any.
+        /// </summary>
+        internal Window OwnerWindow { get; set; }
+
+        public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
+
+        /// <summary>
+        /// The top view of the hierarchy; views are not nested in windows here, so a view is its
+        /// own root.
+        /// </summary>
+        public View RootView
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// Height in pixels: the screen's for a window's decor view, else 0.
+        /// </summary>
+        public int Height
+        {
+            get { return OwnerWindow != null ? Window.ScreenHeight : 0; }
+        }
+
+        /// <summary>
+        /// The part of the window that the soft keyboard leaves visible.
+        /// </summary>
+        public void GetWindowVisibleDisplayFrame(Rect outRect)
+        {
+            int height = OwnerWindow != null ? Window.ScreenHeight - OwnerWindow.SoftInputHeight : 0;
+            outRect.Set(0, 0, OwnerWindow != null ? Window.ScreenWidth : 0, height);
+        }
+
         public Drawable Background { get; set; }
 
         public virtual ColorStateList BackgroundTintList { get; set; }

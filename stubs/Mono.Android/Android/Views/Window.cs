@@ -21,7 +21,27 @@ namespace Android.Views
             Attributes = new WindowManagerLayoutParams();
         }
 
+        internal const int ScreenWidth = 1080;
+        internal const int ScreenHeight = 2340;
+
         public Context Context { get; }
+
+        /// <summary>
+        /// Pixels that the shown soft keyboard covers at the bottom; 0 while it is hidden.
+        /// </summary>
+        internal int SoftInputHeight { get; private set; }
+
+        /// <summary>
+        /// Shows or hides the soft keyboard over the window, and tells the decor view's layout
+        /// listeners as a layout pass would.
+        /// </summary>
+        internal void SetSoftInputHeight(int height)
+        {
+            if (SoftInputHeight == height)
+                return;
+            SoftInputHeight = height;
+            DecorView.ViewTreeObserver.DispatchOnGlobalLayout();
+        }
 
         /// <summary>
         /// The window's layout parameters, with its flags.
@@ -36,7 +56,7 @@ namespace Android.Views
             get
             {
                 if (decorView == null)
-                    decorView = new View(Context);
+                    decorView = new View(Context) { OwnerWindow = this };
                 return decorView;
             }
         }

@@ -1,0 +1,44 @@
+using Operator.Website.NativeApp;
+using Operator.Website.NativeApp.Pages.Trakings;
+using Operator.Website.NativeApp.Resources.Classes;
+using Operator.Website.NativeApp.Resources.Database;
+using Operator.Website.NativeApp.ViewModels;
+using System.Linq;
+using System.Threading.Tasks;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xunit;
+
+namespace OperatorWebsiteNativeApp.Tests.App
+{
+    [Collection("App")]
+    public class AppStartTests
+    {
+        private readonly AppFixture app;
+
+        public AppStartTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public async Task FirstStartShowsMainPageWithNavBarAndAsksForTrackingConsent()
+        {
+            var start = await app.StartCompleted();
+
+            Assert.IsType<ConfirmTrakingPage>(start.FirstPage);
+            var navBar = await app.Ui(() =>
+            {
+                var mainPage = ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
+                return ((MainPageViewModel)mainPage.BindingContext).NavBarItems.Select(i => i.Text).ToList();
+            });
+            Assert.Equal(new[] { "Home", "Sport", "Live", "My bets", "Profile", "More" }, navBar);
+            Assert.NotEmpty(await app.Device.RunOnUiThread(LocalData.GetCountries));
+            // The geo-blocking service allows this machine, so no blocking alert is up.
+            Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
+            // Only the Marketing Cloud SDK, which needs a Java VM, fails at start.
+            var error = Assert.Single(start.Errors);
+            Assert.Contains("no Java VM", error.Message);
+        }
+    }
+}
