@@ -35,6 +35,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Server.StartAsync().GetAwaiter().GetResult();
             BaseUrl = Server.Urls.First();
             ConfigHelper.Static.Config.Domain.Prod_Doamin = BaseUrl;
+            // The shipped config has no attribution tokens, which leaves the SDK off.
+            ConfigHelper.Static.Config.Adjust.AppToken = "test-app-token";
+            ConfigHelper.Static.Config.Adjust.BetEventToken = "test-bet-event";
 
             SentrySdk.Init(options =>
             {
