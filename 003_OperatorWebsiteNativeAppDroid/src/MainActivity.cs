@@ -108,7 +108,7 @@ namespace Operator.Website.NativeApp.Droid
                 MarketingCloudSdk.Instance.PushMessageManager.PushToken = token;
 
                 System.Console.WriteLine("ContactKey: " + MarketingCloudSdk.Instance.RegistrationManager.ContactKey);
-                System.Console.WriteLine("ContactKey: " + MarketingCloudSdk.Instance.RegistrationManager.DeviceId);
+                System.Console.WriteLine("DeviceId: " + MarketingCloudSdk.Instance.RegistrationManager.DeviceId);
 
 
                 // Stored only for a non-empty token, so the fallback above always holds the last

@@ -1,11 +1,12 @@
-// Stand-in for the Android system's part in starting the app: it prepares the UI thread (the main
-// looper), creates MainActivity there and moves it through OnCreate, OnStart and OnResume, as
-// Android does when the launcher icon is tapped.
+// Stand-in for the Android system's part in starting the app: it installs the Java libraries that
+// come with the app, prepares the UI thread (the main looper), creates MainActivity there and moves
+// it through OnCreate, OnStart and OnResume, as Android does when the launcher icon is tapped.
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
+using MarketingCloudSdkJava;
 using Operator.Website.NativeApp.Droid;
 
 namespace AndroidHost
@@ -19,10 +20,15 @@ namespace AndroidHost
         public MainActivity Activity { get; private set; }
 
         /// <summary>
-        /// Starts the UI thread and launches the app's MainActivity on it.
+        /// Installs the app's Java libraries, starts the UI thread and launches the app's
+        /// MainActivity on it.
         /// </summary>
         public static AndroidDevice Start()
         {
+            // The app's package carries the Marketing Cloud SDK's Java classes, which its binding
+            // (001) calls.
+            MarketingCloudLibrary.Install();
+
             var device = new AndroidDevice();
             using (var ready = new ManualResetEventSlim())
             {

@@ -36,9 +36,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.NotEmpty(await app.Device.RunOnUiThread(LocalData.GetCountries));
             // The geo-blocking service allows this machine, so no blocking alert is up.
             Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
-            // Only the Marketing Cloud SDK, which needs a Java VM, fails at start.
-            var error = Assert.Single(start.Errors);
-            Assert.Contains("no Java VM", error.Message);
+            Assert.Empty(start.Errors);
         }
     }
 }

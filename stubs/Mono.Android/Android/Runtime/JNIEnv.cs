@@ -1,7 +1,9 @@
 // Stand-in for the Android runtime (Mono.Android): JNIEnv, the raw JNI calls that generated
-// bindings make. No Java VM exists here. A call that needs one (making a Java string, resolving a
-// class or method, calling a method) throws NotSupportedException; a call on the null reference
-// answers as JNI does for null (no string, no object, no array); releasing a reference does nothing.
+// bindings make. No Java VM exists here: strings, classes, method ids and calls work on the stand-in
+// device's references (JniHandles) and the Java objects of the libraries installed on it
+// (JavaClasses); a call on the null reference answers as JNI does for null (no string, no object,
+// no array); a reference lasts for the life of the process, so releasing one does nothing. Java
+// arrays do not exist here: reading one throws NotSupportedException.
 using System;
 using Java.Interop;
 
@@ -19,9 +21,7 @@ namespace Android.Runtime
         /// </summary>
         public static IntPtr NewString(string text)
         {
-            if (text == null)
-                return IntPtr.Zero;
-            throw NoJavaVM.Error("JNIEnv.NewString: a Java string cannot be made");
+            return JniHandles.ToHandle(text);
         }
 
         /// <summary>
@@ -29,9 +29,7 @@ namespace Android.Runtime
         /// </summary>
         public static string GetString(IntPtr value, JniHandleOwnership transfer)
         {
-            if (value == IntPtr.Zero)
-                return null;
-            throw NoJavaVM.Error("JNIEnv.GetString: a Java string cannot be read");
+            return (string)JniHandles.FromHandle(value);
         }
 
         /// <summary>
@@ -39,20 +37,19 @@ namespace Android.Runtime
         /// </summary>
         public static IntPtr ToLocalJniHandle(IJavaObject value)
         {
-            if (value == null)
-                return IntPtr.Zero;
-            throw NoJavaVM.Error("JNIEnv.ToLocalJniHandle: a Java reference cannot be made");
-        }
-
-        public static IntPtr NewGlobalRef(IntPtr jobject)
-        {
-            if (jobject == IntPtr.Zero)
-                return IntPtr.Zero;
-            throw NoJavaVM.Error("JNIEnv.NewGlobalRef: a Java reference cannot be made");
+            return value == null ? IntPtr.Zero : value.Handle;
         }
 
         /// <summary>
-        /// Nothing is held for any reference here, so there is nothing to free.
+        /// A reference already lasts for the life of the process, so it is its own global one.
+        /// </summary>
+        public static IntPtr NewGlobalRef(IntPtr jobject)
+        {
+            return jobject;
+        }
+
+        /// <summary>
+        /// References are not counted here, so there is nothing to free.
         /// </summary>
         public static void DeleteLocalRef(IntPtr jobject)
         {
@@ -78,56 +75,83 @@ namespace Android.Runtime
 
         public static IntPtr GetObjectClass(IntPtr jobject)
         {
-            throw NoJavaVM.Error("JNIEnv.GetObjectClass: a Java class cannot be looked up");
+            return JniHandles.ToHandle(JniHandles.InstanceOf(jobject).Class);
         }
 
         public static string GetClassNameFromInstance(IntPtr jobject)
         {
-            throw NoJavaVM.Error("JNIEnv.GetClassNameFromInstance: a Java class cannot be looked up");
+            return JniHandles.InstanceOf(jobject).Class.ToString();
         }
 
         public static bool IsInstanceOf(IntPtr obj, IntPtr clazz)
         {
-            throw NoJavaVM.Error("JNIEnv.IsInstanceOf: a Java class cannot be checked");
+            return obj == IntPtr.Zero || JniHandles.InstanceOf(obj).Class.IsAssignableTo(((JavaClass)JniHandles.FromHandle(clazz)).Name);
         }
 
+        /// <summary>
+        /// The id of a method: its encoded "name.(signature)" form, which the call passes to the
+        /// Java object.
+        /// </summary>
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature)
         {
-            throw NoJavaVM.Error("JNIEnv.GetMethodID: Java method '" + name + signature + "' cannot be looked up");
+            return JniHandles.ToHandle(new MethodId(name + "." + signature));
         }
 
         #endregion
 
         #region Calls
 
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod)
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod)
         {
-            throw NoJavaVM.Error("JNIEnv.CallObjectMethod: a Java method cannot be called");
+            return JniHandles.ToHandle(Call(jobject, jmethod, null));
         }
 
         public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
-            throw NoJavaVM.Error("JNIEnv.CallObjectMethod: a Java method cannot be called");
+            return JniHandles.ToHandle(Call(jobject, jmethod, parms));
         }
 
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod)
+        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod)
         {
-            throw NoJavaVM.Error("JNIEnv.CallBooleanMethod: a Java method cannot be called");
+            return (bool)Call(jobject, jmethod, null);
         }
 
         public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
-            throw NoJavaVM.Error("JNIEnv.CallBooleanMethod: a Java method cannot be called");
+            return (bool)Call(jobject, jmethod, parms);
         }
 
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod)
+        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod)
         {
-            throw NoJavaVM.Error("JNIEnv.CallIntMethod: a Java method cannot be called");
+            return (int)Call(jobject, jmethod, null);
         }
 
         public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
-            throw NoJavaVM.Error("JNIEnv.CallVoidMethod: a Java method cannot be called");
+            Call(jobject, jmethod, parms);
+        }
+
+        /// <summary>
+        /// Calls the method on the Java object, with the arguments read from the JNI slots (a
+        /// JValue has the layout of a JniArgumentValue).
+        /// </summary>
+        private static unsafe object Call(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            string member = ((MethodId)JniHandles.FromHandle(jmethod)).Member;
+            return JniHandles.InstanceOf(jobject).Invoke(member, JniHandles.Arguments(member, (JniArgumentValue*)parms));
+        }
+
+        /// <summary>
+        /// What a method id stands for.
+        /// </summary>
+        private sealed class MethodId
+        {
+            public MethodId(string member)
+            {
+                Member = member;
+            }
+
+            public string Member { get; }
         }
 
         #endregion

@@ -73,5 +73,15 @@ namespace Java.Interop
             this = default;
             l = value.Handle;
         }
+
+        internal bool BooleanValue => z != 0;
+
+        internal int Int32Value => i;
+
+        internal long Int64Value => j;
+
+        internal double DoubleValue => d;
+
+        internal IntPtr ReferenceValue => l;
     }
 }

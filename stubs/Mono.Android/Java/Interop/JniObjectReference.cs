@@ -1,5 +1,6 @@
 // Stand-in for Java.Interop's JniObjectReference (Mono.Android): a JNI reference as the generated
-// bindings pass it around. No Java VM exists here, so the only reference ever seen is the null one.
+// bindings pass it around. No Java VM exists here: the references are those of the stand-in
+// device's reference table (JniHandles).
 using System;
 
 namespace Java.Interop

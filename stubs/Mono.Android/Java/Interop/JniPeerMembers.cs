@@ -1,7 +1,10 @@
 // Stand-in for Java.Interop's JniPeerMembers (Mono.Android): the per-class member table that the
-// generated bindings of 001 call through. No Java VM exists here: the table is made as usual, but
-// every lookup or call of a Java class, field, constructor or method throws NotSupportedException.
+// generated bindings of 001 call through. No Java VM exists here: a class installed on the stand-in
+// device (JavaClasses) answers the calls of its static fields and methods and of its objects'
+// methods; any other lookup or call of a Java class, field, constructor or method throws
+// NotSupportedException.
 using System;
+using Android.Runtime;
 
 namespace Java.Interop
 {
@@ -28,11 +31,11 @@ namespace Java.Interop
         public Type ManagedPeerType { get; }
 
         /// <summary>
-        /// The Java class itself; loading it needs a Java VM.
+        /// The Java class itself, when it is installed on the device.
         /// </summary>
         public JniType JniPeerType
         {
-            get { throw NoJavaVM.Error("Java class '" + JniPeerTypeName + "' cannot be loaded"); }
+            get { return new JniType(new JniObjectReference(JniHandles.ToHandle(Installed("Java class '" + JniPeerTypeName + "' cannot be loaded")))); }
         }
 
         public JniInstanceMethods InstanceMethods { get; }
@@ -51,6 +54,34 @@ namespace Java.Interop
             if (separator >= 0)
                 member = member.Remove(separator, 1);
             return NoJavaVM.Error("Java method '" + JniPeerTypeName + "." + member + "' cannot be called");
+        }
+
+        /// <summary>
+        /// The installed Java class of this table; the error names what could not be done without it.
+        /// </summary>
+        private JavaClass Installed(string what)
+        {
+            return JavaClasses.Find(JniPeerTypeName) ?? throw NoJavaVM.Error(what);
+        }
+
+        /// <summary>
+        /// Calls a method of the installed class's object behind the peer.
+        /// </summary>
+        private unsafe object Call(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+        {
+            if (JavaClasses.Find(JniPeerTypeName) == null)
+                throw CallError(encodedMember);
+            JavaInstance target = JniHandles.InstanceOf(((IJavaObject)self).Handle);
+            return target.Invoke(encodedMember, JniHandles.Arguments(encodedMember, parameters));
+        }
+
+        /// <summary>
+        /// Calls a static method of the installed class.
+        /// </summary>
+        private unsafe object CallStatic(string encodedMember, JniArgumentValue* parameters)
+        {
+            JavaClass javaClass = JavaClasses.Find(JniPeerTypeName) ?? throw CallError(encodedMember);
+            return javaClass.InvokeStatic(encodedMember, JniHandles.Arguments(encodedMember, parameters));
         }
 
         /// <summary>
@@ -77,52 +108,52 @@ namespace Java.Interop
 
             public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return new JniObjectReference(JniHandles.ToHandle(members.Call(encodedMember, self, parameters)));
             }
 
             public unsafe bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (bool)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (int)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (long)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (double)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                members.Call(encodedMember, self, parameters);
             }
 
             public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return new JniObjectReference(JniHandles.ToHandle(members.Call(encodedMember, self, parameters)));
             }
 
             public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (bool)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (int)members.Call(encodedMember, self, parameters);
             }
 
             public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                members.Call(encodedMember, self, parameters);
             }
         }
 
@@ -140,17 +171,17 @@ namespace Java.Interop
 
             public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return new JniObjectReference(JniHandles.ToHandle(members.CallStatic(encodedMember, parameters)));
             }
 
             public unsafe int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                return (int)members.CallStatic(encodedMember, parameters);
             }
 
             public unsafe void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters)
             {
-                throw members.CallError(encodedMember);
+                members.CallStatic(encodedMember, parameters);
             }
         }
 
@@ -168,7 +199,8 @@ namespace Java.Interop
 
             public JniObjectReference GetObjectValue(string encodedMember)
             {
-                throw NoJavaVM.Error("Java field '" + members.JniPeerTypeName + "." + encodedMember + "' cannot be read");
+                JavaClass javaClass = members.Installed("Java field '" + members.JniPeerTypeName + "." + encodedMember + "' cannot be read");
+                return new JniObjectReference(JniHandles.ToHandle(javaClass.GetStaticField(encodedMember)));
             }
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for Java.Interop's JniType (Mono.Android): a loaded Java class. No Java VM exists here,
-// so no JniType is ever made; JniPeerMembers.JniPeerType throws before one would be needed.
+// so only a class installed on the stand-in device (JavaClasses) is ever loaded.
 using System;
 
 namespace Java.Interop

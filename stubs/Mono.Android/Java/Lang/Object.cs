@@ -1,6 +1,7 @@
 // Stand-in for java.lang.Object as bound by the Android runtime (Mono.Android): the base of every
-// managed peer. No Java VM exists here: an Object made in managed code has no Java side (its Handle
-// is IntPtr.Zero), and GetObject only answers for the null reference.
+// managed peer. No Java VM exists here: an Object made in managed code gets its Java side (a callable
+// wrapper on the stand-in device) when its Handle is first asked for, as when it is handed to Java;
+// a peer is bound to its reference, and GetObject finds it again or wraps a Java-side object.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -17,8 +18,14 @@ namespace Java.Lang
 
         private IntPtr handle;
 
+        /// <summary>
+        /// True for an Object made in managed code until its callable wrapper is made.
+        /// </summary>
+        private bool wrapperDue;
+
         public Object()
         {
+            wrapperDue = true;
         }
 
         public Object(IntPtr handle, JniHandleOwnership transfer)
@@ -31,7 +38,15 @@ namespace Java.Lang
         /// </summary>
         public IntPtr Handle
         {
-            get { return handle; }
+            get
+            {
+                if (wrapperDue)
+                {
+                    wrapperDue = false;
+                    SetHandle(JniHandles.ToHandle(new JavaCallableWrapper(this)), JniHandleOwnership.DoNotTransfer);
+                }
+                return handle;
+            }
         }
 
         public virtual JniPeerMembers JniPeerMembers
@@ -55,17 +70,20 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             handle = value;
+            if (value != IntPtr.Zero)
+                JniHandles.Bind(value, this);
         }
 
         /// <summary>
-        /// The managed peer of a Java reference; the null reference gives null.
+        /// The managed peer of a Java reference: the one bound to it, else a new wrapper of type T
+        /// (or of T's invoker); the null reference gives null.
         /// </summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer)
             where T : class, IJavaObject
         {
             if (handle == IntPtr.Zero)
                 return null;
-            throw NoJavaVM.Error("Java.Lang.Object.GetObject: the peer of a Java reference cannot be found");
+            return (T)JniHandles.GetPeer(handle, typeof(T), transfer);
         }
 
         /// <summary>
@@ -80,6 +98,8 @@ namespace Java.Lang
         public void Dispose()
         {
             Dispose(true);
+            JniHandles.Unbind(handle, this);
+            wrapperDue = false;
             handle = IntPtr.Zero;
             GC.SuppressFinalize(this);
         }
