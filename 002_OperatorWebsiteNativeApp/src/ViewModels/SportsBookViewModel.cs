@@ -447,8 +447,8 @@ namespace Operator.Website.NativeApp.ViewModels
                         {
                             // The load-time transaction is finished only once, on the first events
                             // load of the home page. Later loads, or loads while another tab is
-                            // current, leave it untouched.
-                            if (!SystemResources.LoadHomePageTimeTransaction.IsFinished)
+                            // current, leave it untouched; with Sentry off there is none.
+                            if (SystemResources.LoadHomePageTimeTransaction != null && !SystemResources.LoadHomePageTimeTransaction.IsFinished)
                             {
                                 SystemResources.LoadHomePageTimeTransaction.SetTag("currentPage", CurrentPageType.ToString());
                                 SystemResources.LoadHomePageTimeTransaction.Finish();

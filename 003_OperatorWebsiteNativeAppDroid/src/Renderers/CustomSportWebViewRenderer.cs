@@ -46,7 +46,7 @@ namespace Operator.Website.NativeApp.Droid.Renderers
                 // and setItem('theme', 'dark').
                 string JavaScript = string.Concat("window.localStorage.setItem('platform', 'Android'); ",
                                                         "window.localStorage.setItem('lang', '", Settings.CurrentLanguage, "'); ",
-                                                        "window.localStorage.setItem('theme', '", Settings.SelectedTheme.ToString().ToLower(), "');");
+                                                        "window.localStorage.setItem('theme', '", ((OSAppTheme)Settings.SelectedTheme).ToString().ToLower(), "');");
                 // The custom client runs the script on every OnPageStarted, so each navigation
                 // gets the values, not only the first.
                 Control.SetWebViewClient(new JavascriptWebViewClient(this, JavaScript));

@@ -112,7 +112,7 @@ namespace Operator.Website.NativeApp.Droid.Renderers
                 string JavaScript = "window.addEventListener('scroll', (event) => {nativeapp.message(JSON.stringify({'action':'scrollY', 'payload': {'amount': this.scrollY}}))});" +
                     "window.localStorage.setItem('platform', 'Android');" +
                                                         "window.localStorage.setItem('lang', '" + Settings.CurrentLanguage + "');" +
-                                                        "window.localStorage.setItem('theme', '" + Settings.SelectedTheme.ToString().ToLower() + "');"+
+                                                        "window.localStorage.setItem('theme', '" + ((OSAppTheme)Settings.SelectedTheme).ToString().ToLower() + "');"+
                                                         "window.localStorage.setItem('activePage', '" + SystemResources.Resources.CurrentSportRoute + "');";
 
                 // A null config or domain concatenates as empty, giving window.domain=''.

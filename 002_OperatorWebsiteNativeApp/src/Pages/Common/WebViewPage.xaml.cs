@@ -17,7 +17,7 @@ public partial class WebViewPage
 {
 	/// <summary>
 	/// Set from the Shell navigation query by the QueryProperty attribute of the same name; the
-	/// XAML binds the web view's Source to the view model, not to this property.
+	/// XAML binds the web view's Source to the view model, so OnAppearing hands it on there.
 	/// </summary>
 	public string Url { get; set; }
 
@@ -60,6 +60,21 @@ public partial class WebViewPage
 	protected override void OnAppearing()
 	{
 		base.OnAppearing();
+
+		// The first appearance hands the query's values on to the view model (a page opened with
+		// a page parameter already has its title and URL from it) and sets the page's cookies.
+		if (!Inited)
+		{
+			Inited = true;
+			if (!string.IsNullOrEmpty(Url))
+			{
+				ViewModel.Title = Title;
+				ViewModel.Url = Url;
+			}
+			ViewModel.InitCookies = InitCookies ?? true;
+			ViewModel.OpenFrom = OpenFrom;
+			ViewModel.Init();
+		}
 	}
 
 	protected override void OnDisappearing()

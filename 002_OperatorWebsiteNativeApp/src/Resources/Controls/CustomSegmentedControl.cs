@@ -9,12 +9,22 @@ using Xamarin.Forms;
 namespace Operator.Website.NativeApp.Resources.Controls
 {
     /// <summary>
-    /// A Grid with one column per item; Selector must be assigned before Items triggers
-    /// CreateControl.
+    /// A Grid with one column per item and a selector that slides under the selected one.
     /// </summary>
     public class CustomSegmentedControl : Grid
     {
         public BoxView Selector { get; set; }
+
+        /// <summary>
+        /// Makes the sliding selector and follows the control's own property changes (Items,
+        /// SelectedItem, Width).
+        /// </summary>
+        public CustomSegmentedControl()
+        {
+            Selector = new BoxView { CornerRadius = 8 };
+            Selector.SetDynamicResource(BackgroundColorProperty, "SegmentedControlSelectorBackground");
+            PropertyChanged += HandlePropertyChanged;
+        }
 
         public ObservableCollection<CustomSegmentedControlItem> Items
         {

@@ -21,14 +21,14 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                 if (json.payload != null)
                 {
                     // Value is read to tell a plain JSON scalar (link, number, flag) apart from an
-                    // object payload, which has no Value.
+                    // object payload, which has no Value. Json.NET reads a number as long or double.
                     dynamic payloadValue = json.payload?.Value;
 
                     if (payloadValue is string)
                     {
                         sportsWebResponse.Url = payloadValue.ToString();
                     }
-                    else if (payloadValue is decimal)
+                    else if (payloadValue is long || payloadValue is double)
                     {
                     }
                     else if (payloadValue is bool)

@@ -26,8 +26,8 @@ namespace Operator.Website.NativeApp.ViewModels.Common
             // Busy stays true until WebViewNavigatedCommand clears it after the page has loaded.
             IsBusy = true;
 
-            // Title and Url come from the shared page parameter. If that parameter is of another
-            // type, Url stays null, and SetCookies then throws inside its try block and only logs.
+            // Title and Url come from the shared page parameter, or, for a page opened with them
+            // in its query string, from WebViewPage when it first appears.
             if (SystemResources.Resources.PageParam is BasePageParamObject param)
             {
                 Title = param.Title;

@@ -1,7 +1,7 @@
 // Stand-in for android.webkit.WebView, WebViewClient and WebSettings as bound by the Android
 // runtime (Mono.Android). No browser engine exists here: a web view keeps its client, settings and
-// JavaScript interfaces, and a script evaluated in it has no page to run in, so its callback gets
-// no result.
+// JavaScript interfaces, and a script evaluated in it is only noted, as it has no page to run in,
+// so its callback gets no result.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -19,6 +19,7 @@ namespace Android.Webkit
     public class WebView : ViewGroup
     {
         private readonly Dictionary<string, Java.Lang.Object> javascriptInterfaces = new Dictionary<string, Java.Lang.Object>();
+        private readonly List<string> evaluatedScripts = new List<string>();
 
         public WebView(Context context)
             : base(context)
@@ -29,6 +30,23 @@ namespace Android.Webkit
         public WebSettings Settings { get; }
 
         public WebViewClient WebViewClient { get; private set; }
+
+        /// <summary>
+        /// The objects exposed to page scripts, by their global name.
+        /// </summary>
+        public IReadOnlyDictionary<string, Java.Lang.Object> JavascriptInterfaces => javascriptInterfaces;
+
+        /// <summary>
+        /// Every script evaluated in this view, oldest first.
+        /// </summary>
+        public IReadOnlyList<string> EvaluatedScripts
+        {
+            get
+            {
+                lock (evaluatedScripts)
+                    return evaluatedScripts.ToArray();
+            }
+        }
 
         public virtual void SetWebViewClient(WebViewClient client)
         {
@@ -52,6 +70,8 @@ namespace Android.Webkit
         /// </summary>
         public virtual void EvaluateJavascript(string script, IValueCallback resultCallback)
         {
+            lock (evaluatedScripts)
+                evaluatedScripts.Add(script);
             if (resultCallback != null)
                 resultCallback.OnReceiveValue(null);
         }
