@@ -5,7 +5,6 @@ using Operator.Website.NativeApp.Resources.Controls;
 using Operator.Website.NativeApp.Resources.Helpers;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.ViewModels.Profile;
-using Singular.CorePlatform.NativeClientAPI.Models.CoreClient;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

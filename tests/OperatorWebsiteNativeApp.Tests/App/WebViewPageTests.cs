@@ -2,7 +2,6 @@ using Operator.Website.NativeApp;
 using Operator.Website.NativeApp.Pages.Common;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Controls;
-using Operator.Website.NativeApp.Resources.Helpers;
 using Operator.Website.NativeApp.ViewModels.Common;
 using System;
 using System.Linq;
