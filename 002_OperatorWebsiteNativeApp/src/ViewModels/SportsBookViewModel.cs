@@ -251,6 +251,11 @@ namespace Operator.Website.NativeApp.ViewModels
                 // If LoadBalance throws, IsBalanceBusy is left true, because the reset is skipped
                 // and the exception is only logged.
                 IsBalanceBusy = true;
+                // A sign-in in the app (not through the web login) brings no sport token, so one
+                // is asked of the core API for the signed-in user.
+                if (string.IsNullOrEmpty(SystemResources.Resources.SportAuthToken))
+                    SystemResources.Resources.SportAuthToken = ((GetServiceAuthTokenResponse)await CoreClientHelper.Execute(CoreClientEnum.GetServiceAuthToken,
+                        new Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests.GetServiceAuthTokenRequest { UserId = await Secure.GetUserId() }))?.Token.ToString();
                 await LoadServiceDataHelper.LoadBalance(false);
                 IsBalanceBusy = false;
             }

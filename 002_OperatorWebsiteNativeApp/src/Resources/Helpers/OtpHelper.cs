@@ -265,6 +265,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                                 ((LoginResponse) otpResult).RealityCheckDueDate,
                                 ((LoginResponse) otpResult).SessionExpirationDate);
 
+                            SystemResources.Resources.IsAuthorized = true;
                             MessagingCenter.Send(new AuthorizationResult(true, AuthorizationTypeEnum.Otp),
                                 MessagingCenterProperty.AuthorizationResult);
 

@@ -100,6 +100,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization {
                     LoginHelper.SaveLoginData(result.UserId, result.PreferredCurrency, "", "", result.RealityCheckDueDate, result.SessionExpirationDate);
                     // Login data is saved before the result is broadcast, so listeners that read
                     // it see the new session.
+                    Resources.Classes.SystemResources.Resources.IsAuthorized = true;
                     MessagingCenter.Send(new Resources.Classes.MessagingCenterEventArgs.AuthorizationResult(true, Resources.CustomObjects.AuthorizationTypeEnum.Normal), Resources.Classes.MessagingCenterProperty.AuthorizationResult);
                     Resources.Classes.SystemResources.GoTo("//MainPage");
                 }
