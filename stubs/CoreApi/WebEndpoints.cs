@@ -78,7 +78,8 @@ namespace CoreApi
                 }
             });
 
-            // With a bearer token: logout, which ends that token. Without: the site's base page.
+            // With a bearer token: logout, which ends the session of its user and every token of
+            // that session. Without: the site's base page.
             app.MapGet("/solmedex", (HttpContext context) =>
             {
                 var token = BearerToken(context.Request);
@@ -86,9 +87,10 @@ namespace CoreApi
                     return Page("SolmeDex", "<p><a href=\"/solmedex/login\">Sign in</a></p>");
                 lock (state.Sync)
                 {
-                    if (state.FindBySportToken(token) == null)
+                    var account = state.FindBySportToken(token);
+                    if (account == null)
                         return Results.Unauthorized();
-                    state.SportTokens.Remove(Guid.Parse(token));
+                    state.EndSession(account.UserId);
                 }
                 return Page("Signed out", "<p>You are signed out.</p>");
             });

@@ -28,6 +28,11 @@ namespace Operator.Website.NativeApp.Pages.Authorization
 
         #endregion Command Properties
 
+        /// <summary>
+        /// Set once the query values have been used to sign in.
+        /// </summary>
+        private bool _querySignInDone;
+
         #region Constructors
 
         public SignInPage()
@@ -42,11 +47,12 @@ namespace Operator.Website.NativeApp.Pages.Authorization
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            // Auto sign-in starts only when both values arrived. The properties are never cleared
-            // here, so the command runs again each time the page reappears. The cast relies on the
-            // view model the XAML sets as BindingContext.
-            if(!string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
+            // Auto sign-in starts only when both values arrived, and only on the first appearing:
+            // Shell hands the same values again each time the page reappears (e.g. after the OTP
+            // page closes). The cast relies on the view model the XAML sets as BindingContext.
+            if(!_querySignInDone && !string.IsNullOrEmpty(Username) && !string.IsNullOrEmpty(Password))
             {
+                _querySignInDone = true;
                 (this.BindingContext as ViewModels.Authorization.SignInViewModel).Username = Username;
                 (this.BindingContext as ViewModels.Authorization.SignInViewModel).Password = Password;
                 (this.BindingContext as ViewModels.Authorization.SignInViewModel).SignInCommand.Execute(null);

@@ -389,6 +389,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization
                 // A page type that matches no case leaves every input hidden.
                 switch (OtpRequest.OtpPageType)
                 {
+                    case OtpPageTypeEnum.OtpAuthorization:
                     case OtpPageTypeEnum.OtpOnly:
                         IsOtpVisible = true;
                         break;
@@ -476,6 +477,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization
             {
                 switch (OtpRequest.OtpPageType)
                 {
+                    case OtpPageTypeEnum.OtpAuthorization:
                     case OtpPageTypeEnum.OtpOnly:
                         // Submit needs exactly CodeLength characters. A null code never matches.
                         IsSubmitButtonEnabled = TempText?.Length == OtpRequest.CodeLength;

@@ -64,9 +64,9 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization
             {
                 try
                 {
-                    // Cookies count only while the last navigation is on the app host checked
-                    // here. Other pages cannot set the session.
-                    if (!LastNavigatingUrl.StartsWith("https://app.operator.example")) return;
+                    // Cookies count only while the last navigation is under the web login's
+                    // address from the config. Other pages cannot set the session.
+                    if (!LastNavigatingUrl.StartsWith(CookiesUrl)) return;
 
                     if (cookies is not null && cookies is List<System.Net.Cookie>)
                     {
