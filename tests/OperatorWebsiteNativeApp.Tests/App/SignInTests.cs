@@ -214,7 +214,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 sensor.IsAvailable = false;
                 sensor.UserAnswer = FingerprintAuthenticationResultStatus.Succeeded;
-                Settings.BiometricAuthentication = 2;
+                await app.Ui(() => Settings.BiometricAuthentication = 2);
             }
         }
 
@@ -239,23 +239,22 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public async Task SessionTimerAsksForTheRealityCheckThenSignsOutWhenTheSessionExpires()
         {
             await SignedInAs("alice", "Alice#2024");
-            DateTime due;
+            var signedInAt = DateTime.Now;
             lock (Server.Sync)
-            {
-                due = DateTime.UtcNow.AddMinutes(-1);
-                Server.GetSession(1001).RealityCheckDueDate = due;
-            }
+                Server.GetSession(1001).RealityCheckDueDate = DateTime.UtcNow.AddMinutes(-1);
 
             var realityCheck = await Prompt(75);
-            Assert.Matches(@"logged in for \d+ minutes", realityCheck.Message);
-            await app.Ui(() => Answer(realityCheck, true));
+            var minutes = int.Parse(System.Text.RegularExpressions.Regex.Match(realityCheck.Message, @"logged in for (\d+) minutes").Groups[1].Value);
+            var since = (int)(DateTime.Now - signedInAt).TotalMinutes;
+            Assert.InRange(minutes, since - 1, since + 1);
+            await Answer(realityCheck, true);
             await WaitForServer(() => Server.GetSession(1001).RealityCheckDueDate > DateTime.UtcNow, "the reality check confirmed");
             Assert.True(SystemResources.Resources.IsAuthorized);
 
             await app.Ui(() => SystemResources.Resources.SessionExpirationDate = DateTime.Now.AddMinutes(-1));
             var expiry = await Prompt(75);
             Assert.Equal(LanguageHelper.GetString("SessionExpireMessage"), expiry.Message);
-            await app.Ui(() => Answer(expiry, false));
+            await Answer(expiry, false);
             await app.WaitFor(() => !SystemResources.Resources.IsAuthorized, "signed out");
             await WaitForServer(() => Server.GetSession(1001) == null, "the session ended on the server");
         }
@@ -287,18 +286,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await SubmitSmsCode(sms, code);
         }
 
-        private async Task SubmitSmsCode(SmsSignInViewModel sms, string code)
-        {
-            await app.Ui(() =>
-            {
-                sms.Code = code;
-                sms.SignInCommand.Execute(null);
-            });
-            await Task.Delay(500);
-            Assert.False(SystemResources.Resources.IsAuthorized);
-            Assert.IsType<SmsSignInPage>(await app.Ui(() => Shell.Current.CurrentPage));
-        }
-
         [Fact]
         public async Task SoftKeyboardReachesTheApp()
         {
@@ -327,6 +314,10 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.Equal("", await app.Ui(() => signIn.Password));
         }
 
+        /// <summary>
+        /// The stored user id names no account on the server (e.g. one removed meanwhile): the
+        /// first core call that the server answers with UserIsNotExist signs the user out.
+        /// </summary>
         [Fact]
         public async Task UnknownUserIsSignedOut()
         {
@@ -368,7 +359,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         {
             for (var i = 0; i < seconds * 10; i++)
             {
-                var page = await app.Ui(() => PopupNavigation.Instance.PopupStack.LastOrDefault() as MessageBoxPage);
+                var page = await app.Ui(() => PopupNavigation.Instance.PopupStack.FirstOrDefault() as MessageBoxPage);
                 if (page != null)
                     return page;
                 await Task.Delay(100);
@@ -377,9 +368,22 @@ namespace OperatorWebsiteNativeApp.Tests.App
         }
 
         /// <summary>
-        /// Presses the message box's Yes (accept) or No (cancel) button.
+        /// Presses the message box's Yes (accept) or No (cancel) button. The same prompt shown again
+        /// meanwhile (each sign-in of the shared app run starts a session timer of its own) gets
+        /// the same answer.
         /// </summary>
-        private static void Answer(MessageBoxPage box, bool yes)
+        private async Task Answer(MessageBoxPage box, bool yes)
+        {
+            await app.Ui(() => Press(box, yes));
+            await Task.Delay(500);
+            await app.Ui(() =>
+            {
+                foreach (var again in PopupNavigation.Instance.PopupStack.OfType<MessageBoxPage>().Where(b => b.Message == box.Message).ToList())
+                    Press(again, yes);
+            });
+        }
+
+        private static void Press(MessageBoxPage box, bool yes)
         {
             var button = box.FindByName<Grid>("YesNoGrid").Children.OfType<Button>().ElementAt(yes ? 1 : 0);
             ((IButtonController)button).SendClicked();
@@ -428,7 +432,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
             ((IWebViewController)webView).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, source, url, WebNavigationResult.Success));
         }
 
-
         private static ProfileViewModel Profile => (ProfileViewModel)NavBarView(NavBarItemTypeEnum.Profile).BindingContext;
 
         /// <summary>
@@ -437,11 +440,18 @@ namespace OperatorWebsiteNativeApp.Tests.App
         private async Task SignedOut()
         {
             await app.StartCompleted();
-            Settings.BiometricAuthentication = 2;
-            await app.Ui(() => CoreClientHelper.SignOut(false));
+            await app.Ui(() =>
+            {
+                Settings.BiometricAuthentication = 2;
+                CoreClientHelper.SignOut(false);
+            });
             await app.WaitFor(() => !SystemResources.Resources.IsAuthorized, "signed out");
             await Task.Delay(600);
-            await app.Ui(() => { SystemResources.GoHome(); });
+            await app.Device.RunOnUiThread(async () =>
+            {
+                await SystemResources.GoHome();
+                return true;
+            });
             await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && PopupNavigation.Instance.PopupStack.Count == 0, "MainPage");
         }
 
@@ -454,6 +464,21 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.Ui(navigate);
             await app.WaitFor(() => Shell.Current.CurrentPage is T, typeof(T).Name);
             return (T)await app.Ui(() => Shell.Current.CurrentPage);
+        }
+
+        /// <summary>
+        /// Enters the code on the SMS sign-in page and checks that it is refused.
+        /// </summary>
+        private async Task SubmitSmsCode(SmsSignInViewModel sms, string code)
+        {
+            await app.Ui(() =>
+            {
+                sms.Code = code;
+                sms.SignInCommand.Execute(null);
+            });
+            await Task.Delay(500);
+            Assert.False(SystemResources.Resources.IsAuthorized);
+            Assert.IsType<SmsSignInPage>(await app.Ui(() => Shell.Current.CurrentPage));
         }
 
         private async Task<JObject> LastMessage(string user)
