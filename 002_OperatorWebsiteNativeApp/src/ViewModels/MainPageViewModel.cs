@@ -153,6 +153,7 @@ namespace Operator.Website.NativeApp.ViewModels
                         // Tabs with a ContentViewType show their own view and hide the sportsbook.
                         // Tabs without one fall back to the sportsbook.
                         CurrentView = navBarItem.ContentView;
+                        (CurrentView.BindingContext as BaseViewModel)?.RaiseOnShowing();
                         // For a web tab, a fresh UrlWebViewSource is assigned every time the tab
                         // opens, which loads the tab's Url again.
                         if (!string.IsNullOrEmpty(navBarItem.Url) && CurrentView.GetType() == typeof(MainWebView))

@@ -26,6 +26,15 @@ namespace Operator.Website.NativeApp.Pages.Profile
             { }
         }
 
+        /// <summary>
+        /// The profile view's own view model is told each time this page shows.
+        /// </summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            (Content?.BindingContext as BaseViewModel)?.RaiseOnShowing();
+        }
+
 
 
     }

@@ -82,7 +82,8 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 
                 // Only these page types may request the code before the page is shown; any other
                 // type, or SendOtpAutomatically false, opens the page directly.
-                if ((request.OtpPageType == OtpPageTypeEnum.OtpAuthorization ||
+                if ((request.OtpPageType == OtpPageTypeEnum.OtpOnly ||
+                     request.OtpPageType == OtpPageTypeEnum.OtpAuthorization ||
                      request.OtpPageType == OtpPageTypeEnum.OtpCurrentPassword ||
                      request.OtpPageType == OtpPageTypeEnum.OtpNewPassword)
                     && request.SendOtpAutomatically)

@@ -152,7 +152,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         {
             try
             {
-                var result = (RequestEmailVerificationResponse)await CoreClientHelper.Execute(CoreClientEnum.RequestEmailVerification, true);
+                var result = (RequestEmailVerificationResponse)await CoreClientHelper.Execute(CoreClientEnum.RequestEmailVerification, null, true);
                 // Any other status, including a failed cast result, is reported to listeners as a
                 // failed Email action with that status.
                 if (result.StatusCode == StatusCode.OkEmAILCONFIRMATIONISSENT)

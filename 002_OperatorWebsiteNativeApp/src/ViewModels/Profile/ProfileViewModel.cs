@@ -32,6 +32,10 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                 // per instance, and only when signed out with biometric login enabled.
                 this.OnShowing += () =>
                 {
+                    // The user may have signed in elsewhere since the last showing, so the data
+                    // is loaded again each time.
+                    LoadDatas();
+
                     // Once the prompt has been requested, later showings also skip the PageParam
                     // sign-in check below.
                     if (this.BiometricShowed) return;
@@ -43,10 +47,11 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                             this.CallBiometrics = true;
                             this.BiometricShowed = true;
                         }
+                        // A pending page parameter opens the sign-in flow on showing while signed
+                        // out.
+                        if (SystemResources.Resources.PageParam != null)
+                            this.SignInCommand?.Execute(null);
                     }
-                    // A pending page parameter opens the sign-in flow on showing.
-                    if (SystemResources.Resources.PageParam != null)
-                        this.SignInCommand?.Execute(null);
                 };
 
                 // Only sign-in requests addressed to this view model's type are handled. The
@@ -60,7 +65,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     }
                 }, null);
 
-                // The balance loads only when already signed in and online; otherwise this does
+                // The data loads only when already signed in and online; otherwise this does
                 // nothing.
                 LoadDatas();
             }
@@ -180,7 +185,8 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
 
         /// <summary>
         /// This is async void, so callers cannot await it; every exception is caught and logged
-        /// here. IsBusy is set only around the balance load.
+        /// here. IsBusy is set only around the loads: balance, user info, then documents, whose
+        /// verification percentage reads the user info.
         /// </summary>
         private async void LoadDatas()
         {
@@ -191,7 +197,8 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     this.IsBusy = true;
 
                     await LoadServiceDataHelper.LoadBalance();
-
+                    await LoadUserInfo();
+                    await LoadDocumentsData();
 
                     this.IsBusy = false;
                 }
@@ -543,8 +550,8 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         if (isToggled is bool toggled)
                         {
                             this.IsHighSecurityBusy = true;
-                            // The dialog receives the state before the switch changes.
-                            var result = await SystemResources.Otp.OpenOtpOnOff(this.HighSecurity);
+                            // The dialog receives the state the switch was turned to.
+                            var result = await SystemResources.Otp.OpenOtpOnOff(toggled);
                             // A true result keeps the toggled value; any other result inverts the
                             // current HighSecurity value.
                             if (result == true)

@@ -25,10 +25,9 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
     public class RecoverPasswordViewModel : BaseViewModel
     {
         /// <summary>
-        /// Status code that GetPasswordResetCode returns once a code has been sent; it is compared
-        /// against the response and is not a named member of StatusCode.
+        /// Status code that GetPasswordResetCode returns once a code has been sent.
         /// </summary>
-        private const StatusCode ResetCodeSentStatusCode = (StatusCode)118;
+        private const StatusCode ResetCodeSentStatusCode = StatusCode.ParameterUserPortalOtpRequired;
 
         #region ***** Properties *****
 
@@ -256,7 +255,7 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
             {
                 var request = new InitPasswordResetRequest
                 {
-                    UserIdentifier = await Secure.GetUsername()
+                    UserIdentifier = UserIdentifier
                 };
 
                 var result = (InitPasswordResetResponse)await CoreClientHelper.Execute(CoreClientEnum.InitPasswordReset, request);

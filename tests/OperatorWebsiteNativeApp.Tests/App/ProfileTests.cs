@@ -1,0 +1,158 @@
+using CoreApi;
+using Microsoft.Extensions.DependencyInjection;
+using Operator.Website.NativeApp;
+using Operator.Website.NativeApp.Pages.Authorization;
+using Operator.Website.NativeApp.Pages.Common;
+using Operator.Website.NativeApp.Resources.Classes;
+using Operator.Website.NativeApp.Resources.Controls;
+using Operator.Website.NativeApp.Resources.Helpers;
+using Operator.Website.NativeApp.ViewModels;
+using Operator.Website.NativeApp.ViewModels.Authorization;
+using Operator.Website.NativeApp.ViewModels.Common;
+using Operator.Website.NativeApp.ViewModels.Profile;
+using Rg.Plugins.Popup.Services;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xunit;
+
+namespace OperatorWebsiteNativeApp.Tests.App
+{
+    [Collection("App")]
+    public class ProfileTests
+    {
+        private readonly AppFixture app;
+
+        public ProfileTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public async Task ProfileTabShowsUserInfoAndBalanceHidesAmountAndRefreshes()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var profile = await Steps.ShowProfileTab(app);
+            await app.WaitFor(() => profile.UserInfo?.UserName == "alice" && profile.CurrentBalance != null && !profile.IsBusy, "alice's info and balance");
+            Assert.Equal("€250.75", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
+            // Both contacts verified, personal details and address complete.
+            Assert.Equal("80%", await app.Ui(() => profile.DisplayVerifiedPercent));
+
+            await app.Ui(() => profile.ShowAmountCommand.Execute(null));
+            Assert.Equal("€****", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
+            await app.Ui(() => profile.ShowAmountCommand.Execute(null));
+
+            Steps.Account(app, "alice", a => a.Balances[0].Amount = 300);
+            await app.Ui(() => profile.RefreshCommand.Execute(null));
+            await app.WaitFor(() => profile.CurrentBalance?.DisplayBalance == "€300.00", "the refreshed balance");
+
+            Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
+            await Steps.SignOut(app);
+        }
+    }
+
+    /// <summary>
+    /// Steps of a user that the profile and password recovery tests share.
+    /// </summary>
+    internal static class Steps
+    {
+        /// <summary>
+        /// Changes a seeded account on the server (test preconditions and clean-up).
+        /// </summary>
+        public static void Account(AppFixture app, string user, Action<Account> change)
+        {
+            var state = app.Server.Services.GetRequiredService<CoreApiState>();
+            lock (state.Sync)
+                change(state.Accounts.First(a => a.UserName == user));
+        }
+
+        public static async Task Home(AppFixture app)
+        {
+            await app.StartCompleted();
+            await Task.Delay(600);
+            await app.Device.RunOnUiThread(async () =>
+            {
+                await SystemResources.GoHome();
+                return true;
+            });
+            await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && PopupNavigation.Instance.PopupStack.Count == 0 || ClosePopups(), "the main page");
+        }
+
+        private static bool ClosePopups()
+        {
+            if (PopupNavigation.Instance.PopupStack.Count > 0)
+                PopupNavigation.Instance.PopAllAsync(false);
+            return false;
+        }
+
+        public static async Task SignIn(AppFixture app, string user, string password)
+        {
+            await Home(app);
+            if (await app.Ui(() => SystemResources.Resources.IsAuthorized))
+                await SignOut(app);
+            await app.Device.RunOnUiThread(() => LoginHelper.Login(user, password));
+            await app.WaitFor(() => SystemResources.Resources.IsAuthorized, user + " signed in");
+        }
+
+        public static async Task SignOut(AppFixture app)
+        {
+            await Task.Delay(600);
+            await app.Ui(() => CoreClientHelper.SignOut());
+            await app.WaitFor(() => !SystemResources.Resources.IsAuthorized && Shell.Current.CurrentPage is MainPage, "signed out");
+        }
+
+        public static MainPageViewModel Main()
+        {
+            var mainPage = ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
+            return (MainPageViewModel)mainPage.BindingContext;
+        }
+
+        /// <summary>
+        /// Taps the Home tab, then the Profile tab, and gives the profile view's view model.
+        /// </summary>
+        public static async Task<ProfileViewModel> ShowProfileTab(AppFixture app)
+        {
+            foreach (var tab in new[] { NavBarItemTypeEnum.Home, NavBarItemTypeEnum.Profile })
+            {
+                await Task.Delay(600);
+                await app.Ui(() => Main().NavBarItemCommand.Execute(Main().NavBarItems.First(i => i.ItemType == tab)));
+            }
+            return await app.Ui(() => (ProfileViewModel)Main().CurrentView.BindingContext);
+        }
+
+        /// <summary>
+        /// Runs a command as a tap does, at least 0.6 s after the previous navigation, and waits
+        /// for the page it opens.
+        /// </summary>
+        public static async Task<TPage> Tap<TPage>(AppFixture app, Func<Command> command, object parameter = null) where TPage : Page
+        {
+            await Task.Delay(600);
+            await app.Ui(() => command().Execute(parameter));
+            await app.WaitFor(() => Shell.Current.CurrentPage is TPage, typeof(TPage).Name);
+            return await app.Ui(() => (TPage)Shell.Current.CurrentPage);
+        }
+
+        public static Task<TPage> Open<TPage>(AppFixture app, string route) where TPage : Page
+        {
+            return Tap<TPage>(app, () => new Command(() => SystemResources.GoTo(route)));
+        }
+
+        /// <summary>
+        /// Types the code (and the password the page asks for) into the open OTP page and submits.
+        /// </summary>
+        public static async Task SubmitOtp(AppFixture app, string code, string currentPassword = null, string newPassword = null)
+        {
+            await app.WaitFor(() => Shell.Current.CurrentPage is OtpAuthorizationPage, "the OTP page");
+            await app.Ui(() =>
+            {
+                var otp = (OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext;
+                otp.CurrentPassword = currentPassword;
+                otp.NewPassword = newPassword;
+                otp.RepeatPassword = newPassword;
+                otp.TempText = code;
+                otp.SubmitCommand.Execute(null);
+            });
+        }
+    }
+}
