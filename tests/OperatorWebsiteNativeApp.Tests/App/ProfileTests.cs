@@ -50,6 +50,87 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
             await Steps.SignOut(app);
         }
+        [Fact]
+        public async Task ChangePasswordAndAccountSettingsOpenTheirWebPages()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var profile = await Steps.ShowProfileTab(app);
+            var pages = new (Func<Command> Command, string Path)[]
+            {
+                (() => profile.ChangePasswordCommand, "/solmedex/account/change-password"),
+                (() => profile.PersonalInformationCommand, "/solmedex/account/personal-info"),
+                (() => profile.NotificationSettingsCommand, "/solmedex/account/notifications")
+            };
+            foreach (var (command, path) in pages)
+            {
+                var page = await Steps.Tap<WebViewPage>(app, command);
+                Assert.Equal(app.BaseUrl + path, await app.Ui(() => ((WebViewPageViewModel)page.BindingContext).Url));
+                await Steps.Home(app);
+            }
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task TelephoneCodeIsShownAndReset()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var profile = await Steps.ShowProfileTab(app);
+            await app.WaitFor(() => profile.TelephoneCode == "4821", "the telephone code");
+
+            await app.Ui(() => profile.ShowHideTelephoneCodeCommand.Execute(null));
+            Assert.True(await app.Ui(() => profile.ShowTelephoneCode));
+            await app.Ui(() => profile.ResetTelephoneCodeCommand.Execute(null));
+            await app.WaitFor(() => profile.TelephoneCode != "4821", "a new telephone code");
+            string serverCode = null;
+            Steps.Account(app, "alice", a => serverCode = a.TelephoneCode);
+            Assert.Equal(serverCode, await app.Ui(() => profile.TelephoneCode));
+
+            Steps.Account(app, "alice", a => a.TelephoneCode = "4821");
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task HighSecuritySwitchTurnsOneTimeCodesOnAndOffWithTheCodeSent()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var profile = await Steps.ShowProfileTab(app);
+            await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
+            var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
+
+            foreach (var on in new[] { true, false })
+            {
+                await Task.Delay(600);
+                await app.Ui(() => highSecurity.IsToggled = on);
+                await Steps.SubmitCodeSent(app, "alice");
+                await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && !profile.IsHighSecurityBusy, "the switch settled");
+                Assert.Equal(on, await app.Ui(() => profile.HighSecurity));
+                Steps.Account(app, "alice", a => Assert.Equal(on, a.OtpOn));
+            }
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task HighSecuritySwitchGoesBackWhenTheCodePageIsClosedAfterAWrongCode()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var profile = await Steps.ShowProfileTab(app);
+            await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
+            var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
+
+            await Task.Delay(600);
+            await app.Ui(() => highSecurity.IsToggled = true);
+            await Steps.SubmitOtp(app, "000000");
+            var otp = await app.Ui(() => (OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext);
+            await app.WaitFor(() => otp.Items.All(i => !i.IsValid), "the code marked wrong");
+            await Task.Delay(600);
+            await app.Ui(() => otp.NavigateBackCommand.Execute(null));
+            await app.WaitFor(() => !profile.IsHighSecurityBusy, "the switch settled");
+
+            Assert.False(await app.Ui(() => profile.HighSecurity));
+            Assert.False(await app.Ui(() => highSecurity.IsToggled));
+            Steps.Account(app, "alice", a => Assert.False(a.OtpOn));
+            await Steps.SignOut(app);
+        }
     }
 
     /// <summary>
@@ -102,6 +183,20 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.WaitFor(() => !SystemResources.Resources.IsAuthorized && Shell.Current.CurrentPage is MainPage, "signed out");
         }
 
+        /// <summary>
+        /// The elements of type T under the root, in the order they are laid out.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<T> Descendants<T>(Element root) where T : Element
+        {
+            foreach (var child in ((IElementController)root).LogicalChildren)
+            {
+                if (child is T match)
+                    yield return match;
+                foreach (var descendant in Descendants<T>(child))
+                    yield return descendant;
+            }
+        }
+
         public static MainPageViewModel Main()
         {
             var mainPage = ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
@@ -136,6 +231,15 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public static Task<TPage> Open<TPage>(AppFixture app, string route) where TPage : Page
         {
             return Tap<TPage>(app, () => new Command(() => SystemResources.GoTo(route)));
+        }
+
+        /// <summary>
+        /// Waits for the OTP page, then types the newest code sent to the user into it.
+        /// </summary>
+        public static async Task SubmitCodeSent(AppFixture app, string user, string currentPassword = null, string newPassword = null)
+        {
+            await app.WaitFor(() => Shell.Current.CurrentPage is OtpAuthorizationPage, "the OTP page");
+            await SubmitOtp(app, await app.LastCode(user), currentPassword, newPassword);
         }
 
         /// <summary>

@@ -385,10 +385,12 @@ namespace Operator.Website.NativeApp.ViewModels.Common
             }
         }
         /// <summary>
-        /// Raised by the OTP dialog. The password argument is not used here.
+        /// Raised by the OTP dialog. The password argument is not used here. The handler detaches
+        /// itself, so a later OTP result of another screen does not save the birth date again.
         /// </summary>
         private void SaveBirthDateOtpResultEvent(string code, string password)
         {
+            SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
             SaveBirthDate(code);
         }
 
@@ -518,8 +520,8 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                         // With OTP on, the birth date is saved later from
                         // SaveBirthDateOtpResultEvent, and that save sends the single result
-                        // message covering all steps. The handler is added on every save and is
-                        // never removed in this class, so repeated saves stack handlers.
+                        // message covering all steps. The handler is added on every save and
+                        // removes itself when the OTP result arrives.
                         if (UserInfo.IsOtpOn == true)
                         {
                             SystemResources.Otp.OtpResultEvent += SaveBirthDateOtpResultEvent;
