@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using Operator.Website.NativeApp;
 using Operator.Website.NativeApp.Pages.Authorization;
 using Operator.Website.NativeApp.Pages.Common;
 using Operator.Website.NativeApp.Pages.Profile;
@@ -10,7 +11,9 @@ using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Operator.Website.NativeApp.Views.Common;
+using Rg.Plugins.Popup.Services;
 using System;
+using System.Net.Http;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -143,6 +146,206 @@ namespace OperatorWebsiteNativeApp.Tests.App
             finally
             {
                 RestorePersonalDetails();
+            }
+            await Steps.SignOut(app);
+        }
+
+        private async Task<PersonalInformationViewModel> OpenPersonalInformation()
+        {
+            var page = await Steps.Open<PersonalInformationPage>(app, "PersonalInformationPage");
+            var information = await app.Ui(() => (PersonalInformationViewModel)page.BindingContext);
+            await app.WaitFor(() => information.UserInfo != null && !information.IsBusy, "the personal information");
+            return information;
+        }
+
+        [Fact]
+        public async Task EmailIsChangedAndVerifiedWithTheLinkSent()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            try
+            {
+                var information = await OpenPersonalInformation();
+                var page = await Steps.Tap<EmailDetailPage>(app, () => information.EmailEditCommand);
+                var email = await app.Ui(() => (EmailVerificationViewModel)page.FindByName<EmailVerificationView>("EmailVerificationViewControl").BindingContext);
+                await app.WaitFor(() => email.Email == "alice@example.com", "the current address");
+
+                await app.Ui(() =>
+                {
+                    email.Email = "alice.martin@example.com";
+                    email.Password = "Alice#2024";
+                    email.SaveCommand.Execute(null);
+                });
+                await app.WaitFor(() => email.EmailLinkSent, "the link sent");
+                await app.Ui(() => email.ResendEmailCodeCommand.Execute(null));
+                await app.WaitFor(() => email.IsSent, "the link sent again");
+                var link = await Steps.LastLink(app, "alice");
+                Assert.StartsWith(app.BaseUrl + "/solmedex/verify-email", link);
+                Assert.True((await new HttpClient().GetAsync(link)).IsSuccessStatusCode);
+
+                await Steps.Tap<PersonalInformationPage>(app, () => ((EmailDetailViewModel)page.BindingContext).CloseCommand);
+                await app.WaitFor(() => information.UserInfo.Email == "alice.martin@example.com" && information.IsEmailVerified, "the new address verified");
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.Email = "alice@example.com");
+            }
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task EmailIsNotChangedWithAWrongPassword()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            var information = await OpenPersonalInformation();
+            var page = await Steps.Tap<EmailDetailPage>(app, () => information.EmailEditCommand);
+            var email = await app.Ui(() => (EmailVerificationViewModel)page.FindByName<EmailVerificationView>("EmailVerificationViewControl").BindingContext);
+            await app.WaitFor(() => email.Email == "alice@example.com", "the current address");
+
+            await app.Ui(() =>
+            {
+                email.Email = "alice.martin@example.com";
+                email.Password = "Wrong#2024";
+                email.SaveCommand.Execute(null);
+            });
+            await app.WaitFor(() => PopupNavigation.Instance.PopupStack.Count > 0, "the error alert");
+            Assert.False(await app.Ui(() => email.EmailLinkSent));
+            Steps.Account(app, "alice", a => Assert.Equal(("alice@example.com", true), (a.Email, a.EmailVerified)));
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task MobileIsChangedWithTheCodeSentToTheNewNumberAfterAWrongPassword()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            try
+            {
+                var information = await OpenPersonalInformation();
+                var page = await Steps.Tap<MobileDetailPage>(app, () => information.MobileEditCommand);
+                var mobile = await app.Ui(() => (PhoneVerificationViewModel)page.FindByName<PhoneVerificationView>("PhoneVerificationViewControl").BindingContext);
+                await app.WaitFor(() => mobile.PhoneCountry?.Id == 250 && mobile.PhoneNumber == "612345678", "the current number");
+
+                await app.Ui(() => mobile.PhoneNumber = "611223344");
+                await Task.Delay(600);
+                await app.Ui(() => mobile.SaveCommand.Execute(null));
+                await Steps.SubmitCodeSent(app, "alice", currentPassword: "Wrong#2024");
+                await app.WaitFor(() => Shell.Current.CurrentPage is MobileDetailPage && PopupNavigation.Instance.PopupStack.Count > 0, "the refusal");
+                Steps.Account(app, "alice", a => Assert.Equal("+33612345678", a.Tel));
+
+                await app.Ui(() => PopupNavigation.Instance.PopAllAsync(false));
+                await Task.Delay(600);
+                await app.Ui(() => mobile.SaveCommand.Execute(null));
+                await Steps.SubmitCodeSent(app, "alice", currentPassword: "Alice#2024");
+                // The page went back only on the first result (the refusal), so it stays; the
+                // personal information below shows the new number.
+                await app.WaitFor(() => Shell.Current.CurrentPage is MobileDetailPage && information.PhoneNumber == "+33 6 11 22 33 44", "the new number");
+                Steps.Account(app, "alice", a => Assert.Equal(("+33611223344", true), (a.Tel, a.TelVerified)));
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.Tel = "+33612345678");
+            }
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task MobileIsVerifiedWithTheCodeSentAndNotWithAWrongOne()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            Steps.Account(app, "alice", a => a.TelVerified = false);
+            try
+            {
+                var information = await OpenPersonalInformation();
+                Assert.False(await app.Ui(() => information.IsMobileVerified));
+
+                await Task.Delay(600);
+                await app.Ui(() => information.MobileVerifyCommand.Execute(null));
+                await Steps.SubmitOtp(app, "000000");
+                await app.WaitFor(() => PopupNavigation.Instance.PopupStack.Count > 0, "the refusal");
+                Steps.Account(app, "alice", a => Assert.False(a.TelVerified));
+                await Steps.Home(app);
+
+                information = await OpenPersonalInformation();
+                await Task.Delay(600);
+                await app.Ui(() => information.MobileVerifyCommand.Execute(null));
+                await Steps.SubmitCodeSent(app, "alice");
+                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the code page closed");
+                Steps.Account(app, "alice", a => Assert.True(a.TelVerified));
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.TelVerified = true);
+            }
+            await Steps.SignOut(app);
+        }
+
+        private async Task Choose(Func<Command> command, string name)
+        {
+            var page = await Steps.Tap<CommonListPage>(app, command);
+            var list = await app.Ui(() => (CommonListViewModel)page.BindingContext);
+            await app.WaitFor(() => list.Items?.Any(i => i.Name == name) == true, name + " in the list");
+            await app.Ui(() => list.SelectionChangedCommand.Execute(list.Items.First(i => i.Name == name)));
+            await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the personal information page");
+        }
+
+        [Fact]
+        public async Task CommunicationLanguageIsSentAndCurrencyChosen()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            try
+            {
+                var information = await OpenPersonalInformation();
+                Assert.Equal(("English", "EUR"), await app.Ui(() => (information.SelectedLanguage.Name, information.SelectedCurrency.AlphabeticCode)));
+
+                await Choose(() => information.ChangeCommunicationLanguageCommand, "Français");
+                Assert.Equal("Français", await app.Ui(() => information.SelectedLanguage.Name));
+                Steps.Account(app, "alice", a => Assert.Equal("fr", a.Language));
+
+                // The currency is chosen on the device only, as the code does it.
+                await Choose(() => information.ChangeCurrencyCommand, "USD");
+                Assert.Equal("USD", await app.Ui(() => information.SelectedCurrency.AlphabeticCode));
+                Steps.Account(app, "alice", a => Assert.Equal(1u, a.PreferredCurrencyId));
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.Language = "en");
+            }
+            await Steps.SignOut(app);
+        }
+
+        [Fact]
+        public async Task NotificationTogglesAreReadAndSaved()
+        {
+            await Steps.SignIn(app, "alice", "Alice#2024");
+            try
+            {
+                var page = await Steps.Open<NotificationSettingsPage>(app, "NotificationSettingsPage");
+                var settings = await app.Ui(() => (NotificationSettingsViewModel)page.BindingContext);
+                await app.WaitFor(() => settings.Notifications != null, "the notifications");
+                // Alice has codes 1, 4 and 16: promotions by e-mail, SMS and push.
+                Assert.Equal(new long[] { 1, 4, 16 }, await app.Ui(() => settings.Notifications.Where(n => !n.IsGroupItem && n.IsChecked).Select(n => n.Code).ToArray()));
+
+                // The user switches on SMS bet results (8), which completes the SMS group, and the
+                // whole push group (16 and 32).
+                await app.Ui(() =>
+                {
+                    var toggles = Steps.Descendants<CustomToggledItem>(page).ToList();
+                    toggles.Single(t => t.BindingContext is NotificationItemObject n && n.Code == 8).FindByName<CustomSwitch>("SwitchControl").IsToggled = true;
+                    toggles.Single(t => t.BindingContext is NotificationItemObject n && n.IsGroupItem && n.GroupName == "Push").FindByName<CustomSwitch>("SwitchControl").IsToggled = true;
+                });
+                Assert.True(await app.Ui(() => settings.Notifications.Single(n => n.IsGroupItem && n.GroupName == "SMS").IsChecked));
+                await Task.Delay(600);
+                await app.Ui(() => settings.NavigationSaveCommand.Execute(null));
+                await app.WaitFor(() => Shell.Current.CurrentPage is MainPage, "the page closed");
+                Steps.Account(app, "alice", a => Assert.Equal(1ul + 4 + 8 + 16 + 32, a.ActiveNotifications));
+
+                page = await Steps.Open<NotificationSettingsPage>(app, "NotificationSettingsPage");
+                settings = await app.Ui(() => (NotificationSettingsViewModel)page.BindingContext);
+                await app.WaitFor(() => settings.Notifications != null, "the notifications");
+                Assert.Equal(new long[] { 1, 4, 8, 16, 32 }, await app.Ui(() => settings.Notifications.Where(n => !n.IsGroupItem && n.IsChecked).Select(n => n.Code).ToArray()));
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.ActiveNotifications = 21);
             }
             await Steps.SignOut(app);
         }

@@ -148,6 +148,15 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 change(state.Accounts.First(a => a.UserName == user));
         }
 
+        /// <summary>
+        /// The newest link that the server sent to the user by e-mail.
+        /// </summary>
+        public static async Task<string> LastLink(AppFixture app, string user)
+        {
+            var outbox = Newtonsoft.Json.Linq.JArray.Parse(await new System.Net.Http.HttpClient().GetStringAsync(app.BaseUrl + "/outbox"));
+            return (string)outbox.Last(m => (string)m["user"] == user && m["link"] != null)["link"];
+        }
+
         public static async Task Home(AppFixture app)
         {
             await app.StartCompleted();
