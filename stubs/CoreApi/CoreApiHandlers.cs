@@ -603,7 +603,8 @@ namespace CoreApi
         }
 
         /// <summary>
-        /// Tells the contact addresses a reset code can go to: Success, or UserIsNotExist.
+        /// Tells the contact addresses a reset code can go to, the number with its last four digits
+        /// hidden ("+33612345678" gives "+3361234****"): Success, or UserIsNotExist.
         /// </summary>
         private InitPasswordResetResponse InitPasswordReset(InitPasswordResetRequest request)
         {
@@ -612,7 +613,7 @@ namespace CoreApi
                 return Status<InitPasswordResetResponse>(StatusCode.UserIsNotExist);
             var response = Status<InitPasswordResetResponse>(StatusCode.Success);
             response.Email = account.Email;
-            response.Tel = account.Tel;
+            response.Tel = account.Tel == null ? null : account.Tel.Substring(0, account.Tel.Length - 4) + "****";
             return response;
         }
 
