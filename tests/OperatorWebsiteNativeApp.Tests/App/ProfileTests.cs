@@ -33,23 +33,29 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public async Task ProfileTabShowsUserInfoAndBalanceHidesAmountAndRefreshes()
         {
             await Steps.SignIn(app, "alice", "Alice#2024");
-            var profile = await Steps.ShowProfileTab(app);
-            await app.WaitFor(() => profile.UserInfo?.UserName == "alice" && profile.CurrentBalance != null && !profile.IsBusy, "alice's info and balance");
-            Assert.Equal("€250.75", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
-            // Both contacts verified, personal details and address complete.
-            Assert.Equal("80%", await app.Ui(() => profile.DisplayVerifiedPercent));
+            try
+            {
+                var profile = await Steps.ShowProfileTab(app);
+                await app.WaitFor(() => profile.UserInfo?.UserName == "alice" && profile.CurrentBalance != null && !profile.IsBusy, "alice's info and balance");
+                Assert.Equal("€250.75", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
+                // Both contacts verified, personal details and address complete.
+                Assert.Equal("80%", await app.Ui(() => profile.DisplayVerifiedPercent));
 
-            await app.Ui(() => profile.ShowAmountCommand.Execute(null));
-            Assert.Equal("€****", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
-            await app.Ui(() => profile.ShowAmountCommand.Execute(null));
+                await app.Ui(() => profile.ShowAmountCommand.Execute(null));
+                Assert.Equal("€****", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
+                await app.Ui(() => profile.ShowAmountCommand.Execute(null));
 
-            Steps.Account(app, "alice", a => a.Balances[0].Amount = 300);
-            await app.Ui(() => profile.RefreshCommand.Execute(null));
-            await app.WaitFor(() => profile.CurrentBalance?.DisplayBalance == "€300.00", "the refreshed balance");
-
-            Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
+                Steps.Account(app, "alice", a => a.Balances[0].Amount = 300);
+                await app.Ui(() => profile.RefreshCommand.Execute(null));
+                await app.WaitFor(() => profile.CurrentBalance?.DisplayBalance == "€300.00", "the refreshed balance");
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
+            }
             await Steps.SignOut(app);
         }
+
         [Fact]
         public async Task ChangePasswordAndAccountSettingsOpenTheirWebPages()
         {
@@ -74,18 +80,22 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public async Task TelephoneCodeIsShownAndReset()
         {
             await Steps.SignIn(app, "alice", "Alice#2024");
-            var profile = await Steps.ShowProfileTab(app);
-            await app.WaitFor(() => profile.TelephoneCode == "4821", "the telephone code");
+            try
+            {
+                var profile = await Steps.ShowProfileTab(app);
+                await app.WaitFor(() => profile.TelephoneCode == "4821", "the telephone code");
 
-            await app.Ui(() => profile.ShowHideTelephoneCodeCommand.Execute(null));
-            Assert.True(await app.Ui(() => profile.ShowTelephoneCode));
-            await app.Ui(() => profile.ResetTelephoneCodeCommand.Execute(null));
-            await app.WaitFor(() => profile.TelephoneCode != "4821", "a new telephone code");
-            string serverCode = null;
-            Steps.Account(app, "alice", a => serverCode = a.TelephoneCode);
-            Assert.Equal(serverCode, await app.Ui(() => profile.TelephoneCode));
-
-            Steps.Account(app, "alice", a => a.TelephoneCode = "4821");
+                await app.Ui(() => profile.ShowHideTelephoneCodeCommand.Execute(null));
+                Assert.True(await app.Ui(() => profile.ShowTelephoneCode));
+                await app.Ui(() => profile.ResetTelephoneCodeCommand.Execute(null));
+                await app.WaitFor(() => profile.TelephoneCode != "4821", "a new telephone code");
+                var shown = await app.Ui(() => profile.TelephoneCode);
+                Steps.Account(app, "alice", a => Assert.Equal(a.TelephoneCode, shown));
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.TelephoneCode = "4821");
+            }
             await Steps.SignOut(app);
         }
 
@@ -93,18 +103,25 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public async Task HighSecuritySwitchTurnsOneTimeCodesOnAndOffWithTheCodeSent()
         {
             await Steps.SignIn(app, "alice", "Alice#2024");
-            var profile = await Steps.ShowProfileTab(app);
-            await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
-            var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
-
-            foreach (var on in new[] { true, false })
+            try
             {
-                await Task.Delay(600);
-                await app.Ui(() => highSecurity.IsToggled = on);
-                await Steps.SubmitCodeSent(app, "alice");
-                await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && !profile.IsHighSecurityBusy, "the switch settled");
-                Assert.Equal(on, await app.Ui(() => profile.HighSecurity));
-                Steps.Account(app, "alice", a => Assert.Equal(on, a.OtpOn));
+                var profile = await Steps.ShowProfileTab(app);
+                await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
+                var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
+
+                foreach (var on in new[] { true, false })
+                {
+                    await Task.Delay(600);
+                    await app.Ui(() => highSecurity.IsToggled = on);
+                    await Steps.SubmitCodeSent(app, "alice");
+                    await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && !profile.IsHighSecurityBusy, "the switch settled");
+                    Assert.Equal(on, await app.Ui(() => profile.HighSecurity));
+                    Steps.Account(app, "alice", a => Assert.Equal(on, a.OtpOn));
+                }
+            }
+            finally
+            {
+                Steps.Account(app, "alice", a => a.OtpOn = false);
             }
             await Steps.SignOut(app);
         }
