@@ -1,23 +1,23 @@
-using Newtonsoft.Json.Linq;
 using Operator.Website.NativeApp;
+using Operator.Website.NativeApp.Pages;
 using Operator.Website.NativeApp.Pages.Authorization;
 using Operator.Website.NativeApp.Pages.Common;
 using Operator.Website.NativeApp.Pages.Profile;
 using Operator.Website.NativeApp.Resources.Classes;
-using Singular.CorePlatform.NativeClientAPI.Models;
-using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 using Operator.Website.NativeApp.Resources.Controls;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Operator.Website.NativeApp.Views.Common;
 using Rg.Plugins.Popup.Services;
+using Singular.CorePlatform.NativeClientAPI.Models;
 using System;
-using System.Net.Http;
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
+using static Operator.Website.NativeApp.Resources.Classes.MessagingCenterEventArgs;
 
 namespace OperatorWebsiteNativeApp.Tests.App
 {
@@ -187,7 +187,11 @@ namespace OperatorWebsiteNativeApp.Tests.App
             }
             finally
             {
-                Steps.Account(app, "alice", a => a.Email = "alice@example.com");
+                Steps.Account(app, "alice", a =>
+                {
+                    a.Email = "alice@example.com";
+                    a.EmailVerified = true;
+                });
             }
             await Steps.SignOut(app);
         }
@@ -207,7 +211,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 email.Password = "Wrong#2024";
                 email.SaveCommand.Execute(null);
             });
-            await app.WaitFor(() => PopupNavigation.Instance.PopupStack.Count > 0, "the error alert");
+            await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage alert && alert.ErrorList?.Count > 0, "the password error");
             Assert.False(await app.Ui(() => email.EmailLinkSent));
             Steps.Account(app, "alice", a => Assert.Equal(("alice@example.com", true), (a.Email, a.EmailVerified)));
             await Steps.SignOut(app);
@@ -242,7 +246,11 @@ namespace OperatorWebsiteNativeApp.Tests.App
             }
             finally
             {
-                Steps.Account(app, "alice", a => a.Tel = "+33612345678");
+                Steps.Account(app, "alice", a =>
+                {
+                    a.Tel = "+33612345678";
+                    a.TelVerified = true;
+                });
             }
             await Steps.SignOut(app);
         }
@@ -260,7 +268,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Task.Delay(600);
                 await app.Ui(() => information.MobileVerifyCommand.Execute(null));
                 await Steps.SubmitOtp(app, "000000");
-                await app.WaitFor(() => PopupNavigation.Instance.PopupStack.Count > 0, "the refusal");
+                await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage alert && alert.ErrorList?.Count > 0, "the code error");
                 Steps.Account(app, "alice", a => Assert.False(a.TelVerified));
                 await Steps.Home(app);
 
