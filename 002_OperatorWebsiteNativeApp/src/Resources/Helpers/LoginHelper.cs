@@ -69,12 +69,6 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 						// not be saved yet when the authorization message is sent.
 						SaveLoginData(result.UserId, result.PreferredCurrency, username, password, result.RealityCheckDueDate, result.SessionExpirationDate);
 
-						// The sport auth token opens this session to the balance service and the
-						// sportsbook.
-						var token = (GetServiceAuthTokenResponse)await Execute(CoreClientEnum.GetServiceAuthToken, new GetServiceAuthTokenRequest { UserId = result.UserId ?? 0 });
-						if (token?.StatusCode == StatusCode.Success)
-							SystemResources.Resources.SportAuthToken = token.Token.ToString();
-
 						SystemResources.Resources.IsAuthorized = true;
 						MessagingCenter.Send(new AuthorizationResult(true, AuthorizationTypeEnum.Normal), MessagingCenterProperty.AuthorizationResult);
 
