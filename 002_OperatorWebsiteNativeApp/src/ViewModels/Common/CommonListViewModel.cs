@@ -102,8 +102,10 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                         }
                     case "SupportedDocumentTypeItem":
                         {
+                            // Only the types the feed marks visible can be chosen; the document
+                            // page finds no fields for the others.
                             var documentTypes = await LocalData.GetDocumentTypes();
-                            result = documentTypes.Select(s => new SelectableBaseObject { Id = s.Id }).ToObservable();
+                            result = documentTypes.Where(s => s.Visible).Select(s => new SelectableBaseObject { Id = s.Id }).ToObservable();
                             foreach (var item in result)
                             {
                                 // Names come from resource keys built from the enum member name,

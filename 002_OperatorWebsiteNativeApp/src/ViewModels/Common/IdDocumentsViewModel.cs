@@ -3,6 +3,7 @@ using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Extensions;
 using Operator.Website.NativeApp.Resources.Helpers;
+using Newtonsoft.Json.Linq;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient;
 using Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests;
@@ -161,8 +162,21 @@ namespace Operator.Website.NativeApp.ViewModels.Common
             IsBusy = false;
         }
 
-        private void OpenJumo()
+        /// <summary>
+        /// Asks the auth proxy for the signed-in user's identity verification (Jumio) address and
+        /// opens it in the device's browser, where the document and face photos are taken.
+        /// </summary>
+        private async void OpenJumo()
         {
+            try
+            {
+                var response = (JObject)await CoreClientHelper.Execute(CoreClientEnum.GetJumioUrl, (int)await Secure.GetUserId());
+                SystemResources.OpenWebView(false, (string)response["url"]);
+            }
+            catch (Exception ex)
+            {
+                SystemResources.LogError(ex);
+            }
         }
 
         private async void LoadDocumentFields()
@@ -179,6 +193,9 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                 IsDocNumberVisible = docField.HasNumber;
                 IsDocIdVisible = docField.HasId;
+                // The submit check reads these two.
+                IsDocumentNumberVisible = docField.HasNumber;
+                IsPersonalIdVisible = docField.HasId;
             }
             catch (Exception ex)
             {
@@ -281,6 +298,10 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                 if (result.StatusCode == StatusCode.Success)
                 {
+                    // The OTP page, when one was used, is above the detail page.
+                    if (!string.IsNullOrEmpty(otp))
+                        await SystemResources.Otp.CloseOtp();
+
                     // Navigation back happens before the reload; the reload is not awaited, so the
                     // list refreshes after the page has already closed.
                     await SystemResources.GoBack();
@@ -322,6 +343,9 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                 if (result.StatusCode == StatusCode.Success)
                 {
+                    if (!string.IsNullOrEmpty(otp))
+                        await SystemResources.Otp.CloseOtp();
+
                     await SystemResources.GoBack();
 
                     LoadDocuments();
@@ -340,10 +364,16 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
         /// <summary>
         /// Entered by the OTP flow; the code becomes the request's Otp, and the password argument
-        /// is not used.
+        /// is not used. Unsubscribes first, so codes asked for by other pages do not reach it; an
+        /// empty code means the OTP page was closed, and nothing is sent.
         /// </summary>
         private void OtpResultEvent(string code, string password)
         {
+            SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
+
+            if (string.IsNullOrEmpty(code))
+                return;
+
             if (this.IsNew)
                 this.SaveNewDocument(code);
             else
@@ -427,6 +457,14 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                   {
                       try
                       {
+                          // In the identity check the documents are photographed through the
+                          // verification service instead of typed in.
+                          if (ViewType == SharedViewsTypeEnum.Kyc)
+                          {
+                              OpenJumo();
+                              return;
+                          }
+
                           // The placeholders give the pickers their "Choose" text while keeping Id
                           // at 0, which the submit check treats as not chosen.
                           SelectedCountry = new Db.CountryItem() { Name = LanguageHelper.GetString("Choose") };

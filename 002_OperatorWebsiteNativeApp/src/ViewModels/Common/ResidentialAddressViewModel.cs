@@ -661,13 +661,24 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         #region Commands
 
         /// <summary>
-        /// Despite its name, this command only navigates home. It does not run validation or Save.
+        /// Checks the shown fields, then saves: through the OTP page when one-time codes are on,
+        /// else at once. The result comes back as KycActionResult(Address).
         /// </summary>
-        public Command SaveCommand => new Command(async () =>
+        public Command SaveCommand => new Command(() =>
         {
             try
             {
-                await SystemResources.GoHome();
+                if (!CheckValidations())
+                    return;
+
+                if (UserInfo.IsOtpOn == true)
+                {
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+                    SystemResources.Otp.OtpResultEvent += OtpResultEvent;
+                    SystemResources.Otp.OpenOtp(new OtpRequestObject());
+                }
+                else
+                    Save();
             }
             catch (Exception ex)
             {

@@ -39,6 +39,10 @@ namespace Operator.Website.NativeApp.ViewModels.Kyc
 
                 NavigationSkipCommand = new Command(SkipCommand);
 
+                // Closing the wizard drops its KycActionResult handler, so results sent later by
+                // the profile pages do not move a wizard that is no longer shown.
+                OnDisappearing += () => MessagingCenter.Unsubscribe<KycActionResult>(this, MessagingCenterProperty.KycActionResult);
+
                 Init();
             }
             catch (Exception ex)
@@ -95,11 +99,15 @@ namespace Operator.Website.NativeApp.ViewModels.Kyc
             }
         }
 
+        /// <summary>
+        /// The step at PagePosition: the carousel reports its CurrentItem only after it has
+        /// scrolled, while the commands read the step right after changing PagePosition.
+        /// </summary>
         public View CurrentView
         {
             get
             {
-                return _currentView;
+                return Views != null && PagePosition < Views.Count ? Views[PagePosition] : _currentView;
             }
             set
             {
@@ -273,12 +281,12 @@ namespace Operator.Website.NativeApp.ViewModels.Kyc
 
                 if (documents != null)
                 {
-                    // Documents count only when one with id 1 or 2 and one with id 8 are both
-                    // present.
-                    Func<DocumentResponse, bool> frontPredicate = (s) => (s.DocumentId == 1 || s.DocumentId == 2);
+                    // Documents count only when one of type 1 or 2 (ID card, passport) and one of
+                    // type 8 (face) are both present.
+                    Func<DocumentResponse, bool> frontPredicate = (s) => (s.DocumentTypeId == 1 || s.DocumentTypeId == 2);
                     bool docsOne = documents.IdDocuments.Any(frontPredicate);
 
-                    Func<DocumentResponse, bool> backPredicate = (s) => (s.DocumentId == 8);
+                    Func<DocumentResponse, bool> backPredicate = (s) => (s.DocumentTypeId == 8);
                     bool docsTwo = documents.IdDocuments.Any(backPredicate);
 
                     if (docsOne & docsTwo)

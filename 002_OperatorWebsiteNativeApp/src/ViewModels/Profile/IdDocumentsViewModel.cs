@@ -11,8 +11,9 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         {
             Title = LanguageHelper.GetString("IDDocuments");
 
-            // Listens for one KYC result, then unsubscribes even on failure or another page type.
-            // Later results are therefore ignored.
+            // The subscription is dropped when the page disappears, so a result arriving later
+            // never pops a page that is no longer shown.
+            OnDisappearing += () => Xamarin.Forms.MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             Xamarin.Forms.MessagingCenter.Subscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult, async (result) =>
             {
                 if (result.Result)
@@ -23,7 +24,6 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         await SystemResources.GoBack();
                     }
                 }
-                Xamarin.Forms.MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             });
         }
 

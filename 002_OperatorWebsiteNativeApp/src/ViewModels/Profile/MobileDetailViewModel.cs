@@ -11,8 +11,9 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         {
             Title = LanguageHelper.GetString("ContactDetails");
 
-            // A single-shot subscription that is removed after the first KycActionResult, whatever
-            // its outcome.
+            // The subscription is dropped when the page disappears, so a failed verification can
+            // be retried and a result arriving later never pops a page that is no longer shown.
+            OnDisappearing += () => Xamarin.Forms.MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             Xamarin.Forms.MessagingCenter.Subscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult, async (result) =>
             {
                 if (result.Result)
@@ -23,7 +24,6 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         await SystemResources.GoBack();
                     }
                 }
-                Xamarin.Forms.MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             });
         }
     }

@@ -12,20 +12,19 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         public PersonalDetailsViewModel()
         {
             Title = LanguageHelper.GetString("PersonalDetails");
-            // The subscription lasts for a single result: it is removed after the first message
-            // whether it succeeded or not.
+            // The subscription is dropped when the page disappears, so a failed save can be
+            // retried and a result arriving later never pops a page that is no longer shown.
+            OnDisappearing += () => MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             MessagingCenter.Subscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult, async result =>
             {
                 if(result.Result)
                 {
-                    // Only a successful result for the personal details page navigates back; any
-                    // other result still ends the subscription.
+                    // Only a successful result for the personal details page navigates back.
                     if (result.KycPageType == KycPageTypeEnum.PersonalDetail)
                     {
                         await SystemResources.GoBack();
                     }
                 }
-                MessagingCenter.Unsubscribe<MessagingCenterEventArgs.KycActionResult>(this, MessagingCenterProperty.KycActionResult);
             }, null);
         }
     }

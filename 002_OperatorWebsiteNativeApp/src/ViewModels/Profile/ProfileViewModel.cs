@@ -286,10 +286,10 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
 
                 if (Documents != null)
                 {
-                    // Points need an entry with id 1 or 2 and an entry with id 8. Either one alone
+                    // Points need a document of type 1 or 2 and one of type 8. Either one alone
                     // adds nothing.
-                    var resultDocfront = Documents.IdDocuments.Any(s => s.DocumentId == 1 || s.DocumentId == 2);
-                    var resultDocSelfie = Documents.IdDocuments.Any(s => s.DocumentId == 8);
+                    var resultDocfront = Documents.IdDocuments.Any(s => s.DocumentTypeId == 1 || s.DocumentTypeId == 2);
+                    var resultDocSelfie = Documents.IdDocuments.Any(s => s.DocumentTypeId == 8);
                     if (resultDocfront && resultDocSelfie)
                         this.VerifiedPercent += 20;
                 }

@@ -13,7 +13,7 @@ namespace Operator.Website.NativeApp.Pages.Kyc.KycSteps
         }
 
         /// <summary>
-        /// BindingContext here feeds Back, Complete and CancelVerification; Add-new-document binds
+        /// BindingContext here feeds Back and CancelVerification; Add-new-document and Complete bind
         /// to the documents view's own context.
         /// </summary>
         public KycDocuments(KycViewModel viewModel)
