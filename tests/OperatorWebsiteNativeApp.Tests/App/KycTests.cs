@@ -42,8 +42,18 @@ namespace OperatorWebsiteNativeApp.Tests.App
         {
             await Task.Delay(600);
             await app.Ui(() => SystemResources.GoTo(route, param));
-            await app.WaitFor(() => Shell.Current.CurrentPage is T, typeof(T).Name);
-            return (T)await app.Ui(() => Shell.Current.CurrentPage);
+            await app.WaitFor(() => TopPage() is T, typeof(T).Name);
+            return (T)await app.Ui(TopPage);
+        }
+
+        /// <summary>
+        /// The page on top: the last modal one, else the last pushed. (Shell.CurrentPage gives the
+        /// first of several modal pages.)
+        /// </summary>
+        public static Page TopPage()
+        {
+            var navigation = Shell.Current.CurrentItem.CurrentItem.Navigation;
+            return navigation.ModalStack.LastOrDefault() ?? navigation.NavigationStack.Last() ?? Shell.Current.CurrentPage;
         }
 
         /// <summary>
@@ -51,8 +61,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
         /// </summary>
         public static async Task<T> Shown<T>(this AppFixture app) where T : Page
         {
-            await app.WaitFor(() => Shell.Current.CurrentPage is T, typeof(T).Name);
-            return (T)await app.Ui(() => Shell.Current.CurrentPage);
+            await app.WaitFor(() => TopPage() is T, typeof(T).Name);
+            return (T)await app.Ui(TopPage);
         }
 
         /// <summary>
@@ -84,7 +94,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
 
         /// <summary>
         /// Runs the command bound to the first shown button with this text resource key, as a tap
-        /// does; first waits out the 600 ms in which GoTo drops a second navigation.
+        /// does, and fails when the button is disabled; first waits out the 600 ms in which GoTo drops a second navigation.
         /// </summary>
         public static async Task Tap(this AppFixture app, Element root, string textKey)
         {
@@ -93,7 +103,22 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 var text = LanguageHelper.GetString(textKey);
                 var button = Elements(root).OfType<Button>().First(b => b.Text == text && b.IsVisible);
+                Assert.True(button.IsEnabled, textKey + " is disabled");
                 button.Command.Execute(button.CommandParameter);
+            });
+        }
+
+        /// <summary>
+        /// Taps the first view of type T that matches, through its tap recognizer as the platform
+        /// does; first waits out the 600 ms in which GoTo drops a second navigation.
+        /// </summary>
+        public static async Task TapItem<T>(this AppFixture app, Element root, Func<T, bool> match) where T : View
+        {
+            await Task.Delay(600);
+            await app.Ui(() =>
+            {
+                var view = Elements(root).OfType<T>().First(match);
+                view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
             });
         }
 

@@ -55,7 +55,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             });
             await app.Tap(page, "SaveChanges");
 
-            await app.WaitFor(() => Shell.Current.CurrentPage != page, "the address page to close");
+            await app.WaitFor(() => KycSteps.TopPage() != page, "the address page to close");
             Assert.Equal("London", app.Server(s => s.FindById(Carol).Address.Town));
             Assert.Equal("221B Baker Street", app.Server(s => s.FindById(Carol).Address.AddressLine1));
 
@@ -96,7 +96,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.False(await app.Ui(() => address.IsCityValid));
             Assert.False(await app.Ui(() => address.IsAddress1Valid));
             Assert.True(await app.Ui(() => address.IsPostalCodeValid));
-            Assert.Same(page, await app.Ui(() => Shell.Current.CurrentPage));
+            Assert.Same(page, await app.Ui(() => KycSteps.TopPage()));
             Assert.Null(app.Server(s => s.FindById(Carol).Address.Region));
 
             // The feed now shows and requires AddressLine3 on the profile.
@@ -157,7 +157,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.Tap(page, "SaveChanges");
                 var otpPage = await app.Shown<OtpAuthorizationPage>();
                 await app.Ui(() => ((OtpAuthorizationViewModel)otpPage.BindingContext).NavigateBackCommand.Execute(null));
-                await app.WaitFor(() => Shell.Current.CurrentPage == page, "the address page again");
+                await app.WaitFor(() => KycSteps.TopPage() == page, "the address page again");
                 await Task.Delay(500);
                 Assert.Equal("Paris", app.Server(s => s.FindById(alice).Address.Town));
 
@@ -175,7 +175,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     otp.TempText = code;
                     otp.SubmitCommand.Execute(null);
                 });
-                await app.WaitFor(() => !(Shell.Current.CurrentPage is OtpAuthorizationPage) && Shell.Current.CurrentPage != page, "both pages to close");
+                await app.WaitFor(() => !(KycSteps.TopPage() is OtpAuthorizationPage) && KycSteps.TopPage() != page, "both pages to close");
                 Assert.Equal("Marseille", app.Server(s => s.FindById(alice).Address.Town));
             }
             finally
