@@ -120,6 +120,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.TapItem<CustomMenuArrowItem>(detail, i => i.Text == "Document Type");
             types = await app.Shown<CommonListPage>();
             await app.WaitFor(() => ((CommonListViewModel)types.BindingContext).Items?.Count > 0, "the document types");
+            Assert.Equal("ID Card", await app.Ui(() => ((CommonListViewModel)types.BindingContext).Items.Single(i => i.IsSelected).Name));
             await app.TapItem<CustomSelectableListItem>(types, i => ((SelectableBaseObject)i.BindingContext).Name == "Passport");
             await app.WaitFor(() => KycSteps.TopPage() == detail && documents.IsDocumentNumberVisible && !documents.IsPersonalIdVisible, "the fields of a passport");
             Assert.False(await app.Ui(() => documents.IsSubmitButtonEnabled));

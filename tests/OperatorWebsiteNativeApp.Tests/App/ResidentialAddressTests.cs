@@ -7,6 +7,7 @@ using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.Views.Common;
 using Newtonsoft.Json.Linq;
 using Operator.Website.NativeApp.Resources.Database;
+using Rg.Plugins.Popup.Services;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -56,6 +57,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.Tap(page, "SaveChanges");
 
             await app.WaitFor(() => KycSteps.TopPage() != page, "the address page to close");
+            Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
             Assert.Equal("London", app.Server(s => s.FindById(Carol).Address.Town));
             Assert.Equal("221B Baker Street", app.Server(s => s.FindById(Carol).Address.AddressLine1));
 

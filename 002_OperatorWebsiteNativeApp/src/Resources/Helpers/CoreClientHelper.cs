@@ -154,7 +154,8 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 					{
 						AlertHelper.ShowListErrorsAlert((response as CoreClientResponse).FieldErrors);
 					}
-					else if (statusCode != StatusCode.SessionIsInvalid)
+					// A success is not an error to show.
+					else if (statusCode != StatusCode.SessionIsInvalid && statusCode != StatusCode.Success)
 						AlertHelper.ShowAlert($"StatusCode_{statusCode}", AlertTypeEnum.Error);
 				}
 
