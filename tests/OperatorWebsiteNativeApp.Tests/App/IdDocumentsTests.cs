@@ -139,6 +139,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 var page = await app.Open<IdDocumentsPage>(ViewsEnum.IdDocumentsPage);
                 var documents = await app.Ui(() => (IdDocumentsViewModel)page.FindByName<IdDocumentsView>("IdDocumentsViewControl").BindingContext);
                 await app.WaitFor(() => documents.Documents?.Count == 2 && documents.UserInfo != null, "the documents of alice");
+                // Verified documents show no status icon.
+                Assert.DoesNotContain(true, await app.Ui(() => KycSteps.Elements(page).OfType<DocumentsListItem>().SelectMany(i => KycSteps.Elements(i).OfType<Image>()).Select(i => i.IsVisible).ToList()));
                 await app.Tap(page, "AddNewDocument");
                 var detail = await app.Shown<IdDocumentDetailPage>();
                 await app.Ui(() =>
