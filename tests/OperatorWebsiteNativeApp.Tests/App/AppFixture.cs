@@ -56,18 +56,18 @@ namespace OperatorWebsiteNativeApp.Tests.App
         /// Waits until the start has shown the first page and synced the configuration feed; the
         /// first call notes the page shown and the errors logged until then.
         /// </summary>
-        public async Task<(Page FirstPage, Exception[] Errors)> StartCompleted()
+        public async Task<(Page FirstPage, Exception[] Errors, int Popups)> StartCompleted()
         {
             if (startState.Errors != null)
                 return startState;
             await WaitFor(() => Shell.Current?.CurrentPage != null, "the first page");
             for (var i = 0; i < 150 && (await Device.RunOnUiThread(LocalData.GetCountries)).Count == 0; i++)
                 await Task.Delay(100);
-            startState = (await Ui(() => Shell.Current.CurrentPage), LoggedErrors.ToArray());
+            startState = (await Ui(() => Shell.Current.CurrentPage), LoggedErrors.ToArray(), await Ui(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count));
             return startState;
         }
 
-        private (Page FirstPage, Exception[] Errors) startState;
+        private (Page FirstPage, Exception[] Errors, int Popups) startState;
 
         public WebApplication Server { get; }
 

@@ -5,7 +5,6 @@ using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.ViewModels;
 using System.Linq;
 using System.Threading.Tasks;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -35,7 +34,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.Equal(new[] { "Home", "Sport", "Live", "My bets", "Profile", "More" }, navBar);
             Assert.NotEmpty(await app.Device.RunOnUiThread(LocalData.GetCountries));
             // The geo-blocking service allows this machine, so no blocking alert is up.
-            Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
+            Assert.Equal(0, start.Popups);
             Assert.Empty(start.Errors);
         }
     }

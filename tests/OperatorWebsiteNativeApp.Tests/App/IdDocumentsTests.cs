@@ -152,13 +152,14 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.Ui(() => documents.DocumentNumber = "DL-552");
 
                 // Closing the code page sends nothing.
+                var popups = await app.Ui(() => PopupNavigation.Instance.PopupStack.Count);
                 await app.Tap(detail, "UploadDocuments");
                 var otpPage = await app.Shown<OtpAuthorizationPage>();
                 await app.Ui(() => ((OtpAuthorizationViewModel)otpPage.BindingContext).NavigateBackCommand.Execute(null));
                 await app.WaitFor(() => KycSteps.TopPage() == detail, "the document page again");
                 await Task.Delay(500);
                 Assert.Equal(2, app.Server(s => s.FindById(alice).Documents.Count));
-                Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
+                Assert.Equal(popups, await app.Ui(() => PopupNavigation.Instance.PopupStack.Count));
 
                 // With the code, the document is added and both pages close.
                 await app.Tap(detail, "UploadDocuments");

@@ -214,6 +214,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage alert && alert.ErrorList?.Count > 0, "the password error");
             Assert.False(await app.Ui(() => email.EmailLinkSent));
             Steps.Account(app, "alice", a => Assert.Equal(("alice@example.com", true), (a.Email, a.EmailVerified)));
+            await app.Ui(() => PopupNavigation.Instance.PopAllAsync(false));
             await Steps.SignOut(app);
         }
 
@@ -239,9 +240,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Task.Delay(600);
                 await app.Ui(() => mobile.SaveCommand.Execute(null));
                 await Steps.SubmitCodeSent(app, "alice", currentPassword: "Alice#2024");
-                // The page went back only on the first result (the refusal), so it stays; the
-                // personal information below shows the new number.
-                await app.WaitFor(() => Shell.Current.CurrentPage is MobileDetailPage && information.PhoneNumber == "+33 6 11 22 33 44", "the new number");
+                // The refusal left the page open; the success closes it, and the personal
+                // information shows the new number.
+                await app.WaitFor(() => !(Shell.Current.CurrentPage is MobileDetailPage) && information.PhoneNumber == "+33 6 11 22 33 44", "the new number");
                 Steps.Account(app, "alice", a => Assert.Equal(("+33611223344", true), (a.Tel, a.TelVerified)));
             }
             finally

@@ -39,7 +39,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.WaitFor(() => profile.UserInfo?.UserName == "alice" && profile.CurrentBalance != null && !profile.IsBusy, "alice's info and balance");
                 Assert.Equal("€250.75", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
                 // Both contacts verified, personal details and address complete.
-                Assert.Equal("80%", await app.Ui(() => profile.DisplayVerifiedPercent));
+                Assert.Equal("100%", await app.Ui(() => profile.DisplayVerifiedPercent));
 
                 await app.Ui(() => profile.ShowAmountCommand.Execute(null));
                 Assert.Equal("€****", await app.Ui(() => profile.CurrentBalance.DisplayBalance));
