@@ -1,6 +1,8 @@
 using AndroidHost;
 using Microsoft.AspNetCore.Builder;
 using Newtonsoft.Json.Linq;
+using Operator.Website.NativeApp;
+using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Database;
 using Operator.Website.NativeApp.Resources.Helpers;
 using Sentry;
@@ -108,6 +110,43 @@ namespace OperatorWebsiteNativeApp.Tests.App
         {
             var outbox = JArray.Parse(await http.GetStringAsync(BaseUrl + "/outbox"));
             return (string)outbox.Last(m => (string)m["user"] == user)["code"];
+        }
+
+        /// <summary>
+        /// Signs out whoever is signed in, goes home, then signs in with the password as the
+        /// sign-in page does and waits until the user id is stored.
+        /// </summary>
+        public async Task SignIn(string username, string password)
+        {
+            await StartCompleted();
+            if (await Ui(() => SystemResources.Resources.IsAuthorized))
+                await SignOut();
+            await Task.Delay(600);
+            await Device.RunOnUiThread(async () =>
+            {
+                await SystemResources.GoHome();
+                return (object)await LoginHelper.Login(username, password);
+            });
+            await WaitFor(() => SystemResources.Resources.IsAuthorized, "the sign-in of " + username);
+            for (var i = 0; i < 100 && await Device.RunOnUiThread(Secure.GetUserId) == 0; i++)
+                await Task.Delay(100);
+        }
+
+        /// <summary>
+        /// Signs out as the app's sign-out does and waits for MainPage.
+        /// </summary>
+        public async Task SignOut()
+        {
+            await StartCompleted();
+            await Task.Delay(600);
+            await Ui(() => CoreClientHelper.SignOut(false));
+            await WaitFor(() => !SystemResources.Resources.IsAuthorized, "the sign-out");
+            await Device.RunOnUiThread(async () =>
+            {
+                await SystemResources.GoHome();
+                return true;
+            });
+            await WaitFor(() => Shell.Current.CurrentPage is MainPage, "MainPage");
         }
 
         public void Dispose()

@@ -237,27 +237,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
     internal static class KycSteps
     {
         /// <summary>
-        /// Signs out whoever is signed in, then signs in with the password as the sign-in page does
-        /// and waits until the user id is stored.
-        /// </summary>
-        public static async Task SignIn(this AppFixture app, string username, string password)
-        {
-            await app.StartCompleted();
-            await app.SignOut();
-            await app.Device.RunOnUiThread(async () => (object)await LoginHelper.Login(username, password));
-            await app.WaitFor(() => SystemResources.Resources.IsAuthorized, "the sign-in of " + username);
-            for (var i = 0; i < 100 && await app.Device.RunOnUiThread(Secure.GetUserId) == 0; i++)
-                await Task.Delay(100);
-        }
-
-        public static async Task SignOut(this AppFixture app)
-        {
-            await app.Ui(() => CoreClientHelper.SignOut(false));
-            await app.WaitFor(() => !SystemResources.Resources.IsAuthorized, "the sign-out");
-            await app.Device.RunOnUiThread(async () => { await SystemResources.GoHome(); return true; });
-        }
-
-        /// <summary>
         /// Navigates as the app's commands do (SystemResources.GoTo) and waits for the page.
         /// </summary>
         public static async Task<T> Open<T>(this AppFixture app, string route, object param = null) where T : Page

@@ -76,7 +76,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task PersonalDetailsAreSavedWithTheBirthDateCodeAndShownAgain()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             EmptyPersonalDetails();
             try
             {
@@ -118,13 +118,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 RestorePersonalDetails();
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task AWrongCodeLeavesTheBirthDateUnsaved()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             EmptyPersonalDetails();
             try
             {
@@ -147,7 +147,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 RestorePersonalDetails();
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         private async Task<PersonalInformationViewModel> OpenPersonalInformation()
@@ -161,7 +161,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task EmailIsChangedAndVerifiedWithTheLinkSent()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var information = await OpenPersonalInformation();
@@ -193,13 +193,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     a.EmailVerified = true;
                 });
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task EmailIsNotChangedWithAWrongPassword()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             var information = await OpenPersonalInformation();
             var page = await Steps.Tap<EmailDetailPage>(app, () => information.EmailEditCommand);
             var email = await app.Ui(() => (EmailVerificationViewModel)page.FindByName<EmailVerificationView>("EmailVerificationViewControl").BindingContext);
@@ -215,13 +215,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.False(await app.Ui(() => email.EmailLinkSent));
             Steps.Account(app, "alice", a => Assert.Equal(("alice@example.com", true), (a.Email, a.EmailVerified)));
             await app.Ui(() => PopupNavigation.Instance.PopAllAsync(false));
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task MobileIsChangedWithTheCodeSentToTheNewNumberAfterAWrongPassword()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var information = await OpenPersonalInformation();
@@ -253,13 +253,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     a.TelVerified = true;
                 });
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task MobileIsVerifiedWithTheCodeSentAndNotWithAWrongOne()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             Steps.Account(app, "alice", a => a.TelVerified = false);
             try
             {
@@ -284,7 +284,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.TelVerified = true);
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         private async Task Choose(Func<Command> command, string name)
@@ -299,7 +299,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task CommunicationLanguageIsSentAndCurrencyChosen()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var information = await OpenPersonalInformation();
@@ -318,13 +318,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.Language = "en");
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task NotificationTogglesAreReadAndSaved()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var page = await Steps.Open<NotificationSettingsPage>(app, "NotificationSettingsPage");
@@ -356,7 +356,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.ActiveNotifications = 21);
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
     }
 }

@@ -32,7 +32,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task ProfileTabShowsUserInfoAndBalanceHidesAmountAndRefreshes()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var profile = await Steps.ShowProfileTab(app);
@@ -53,13 +53,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task ChangePasswordAndAccountSettingsOpenTheirWebPages()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             var profile = await Steps.ShowProfileTab(app);
             var pages = new (Func<Command> Command, string Path)[]
             {
@@ -73,13 +73,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.Equal(app.BaseUrl + path, await app.Ui(() => ((WebViewPageViewModel)page.BindingContext).Url));
                 await Steps.Home(app);
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task TelephoneCodeIsShownAndReset()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var profile = await Steps.ShowProfileTab(app);
@@ -96,13 +96,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.TelephoneCode = "4821");
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task HighSecuritySwitchTurnsOneTimeCodesOnAndOffWithTheCodeSent()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 var profile = await Steps.ShowProfileTab(app);
@@ -123,13 +123,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 Steps.Account(app, "alice", a => a.OtpOn = false);
             }
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
 
         [Fact]
         public async Task HighSecuritySwitchGoesBackWhenTheCodePageIsClosedAfterAWrongCode()
         {
-            await Steps.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             var profile = await Steps.ShowProfileTab(app);
             await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
             var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
@@ -146,7 +146,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.False(await app.Ui(() => profile.HighSecurity));
             Assert.False(await app.Ui(() => highSecurity.IsToggled));
             Steps.Account(app, "alice", a => Assert.False(a.OtpOn));
-            await Steps.SignOut(app);
+            await app.SignOut();
         }
     }
 
@@ -191,22 +191,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
             if (PopupNavigation.Instance.PopupStack.Count > 0)
                 PopupNavigation.Instance.PopAllAsync(false);
             return false;
-        }
-
-        public static async Task SignIn(AppFixture app, string user, string password)
-        {
-            await Home(app);
-            if (await app.Ui(() => SystemResources.Resources.IsAuthorized))
-                await SignOut(app);
-            await app.Device.RunOnUiThread(() => LoginHelper.Login(user, password));
-            await app.WaitFor(() => SystemResources.Resources.IsAuthorized, user + " signed in");
-        }
-
-        public static async Task SignOut(AppFixture app)
-        {
-            await Task.Delay(600);
-            await app.Ui(() => CoreClientHelper.SignOut());
-            await app.WaitFor(() => !SystemResources.Resources.IsAuthorized && Shell.Current.CurrentPage is MainPage, "signed out");
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         {
             await Steps.Home(app);
             if (await app.Ui(() => SystemResources.Resources.IsAuthorized))
-                await Steps.SignOut(app);
+                await app.SignOut();
             var profile = await Steps.ShowProfileTab(app);
             var signIn = await Steps.Tap<SignInPage>(app, () => profile.SignInCommand);
             var page = await Steps.Tap<RecoverPasswordPage>(app, () => ((SignInViewModel)signIn.BindingContext).ForgotPasswordCommand);
@@ -75,7 +75,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.Equal(StatusCode.InvalidUserPassword, await SignIn("dave", "Dave#2024"));
                 Assert.Equal(StatusCode.Ok, await SignIn("dave", "Dave#2025"));
                 await app.WaitFor(() => SystemResources.Resources.IsAuthorized, "dave signed in");
-                await Steps.SignOut(app);
+                await app.SignOut();
             }
             finally
             {

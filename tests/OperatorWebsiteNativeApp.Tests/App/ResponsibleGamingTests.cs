@@ -31,9 +31,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task LimitsAreListedFromTheServerAndEachActionOpensItsPage()
         {
-            await ViewDriver.SignOut(app);
+            await app.SignOut();
             await ViewDriver.Home(app);
-            await ViewDriver.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             try
             {
                 await app.Ui(() => SystemResources.GoTo(nameof(ResponsibleGamingPage)));
@@ -68,7 +68,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             }
             finally
             {
-                await ViewDriver.SignOut(app);
+                await app.SignOut();
             }
         }
 

@@ -68,7 +68,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         [Fact]
         public async Task PageMessagesOfASignedOutUser()
         {
-            await ViewDriver.SignOut(app);
+            await app.SignOut();
             await ViewDriver.Home(app);
             var web = await ViewDriver.SportsBookWebView(app);
             await ViewDriver.TapNavBar(app, NavBarItemTypeEnum.Home);
@@ -111,12 +111,12 @@ namespace OperatorWebsiteNativeApp.Tests.App
         public async Task PageMessagesOfASignedInUser()
         {
             var state = (CoreApiState)app.Server.Services.GetService(typeof(CoreApiState));
-            await ViewDriver.SignOut(app);
+            await app.SignOut();
             await ViewDriver.Home(app);
             var web = await ViewDriver.SportsBookWebView(app);
             var token = await ViewDriver.SportToken(app, "alice", "Alice#2024");
             await app.Ui(() => SystemResources.Resources.SportAuthToken = token);
-            await ViewDriver.SignIn(app, "alice", "Alice#2024");
+            await app.SignIn("alice", "Alice#2024");
             await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 250.75, "the balance");
             try
             {
@@ -145,7 +145,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 lock (state.Sync)
                     state.FindById(1001).Balances.First(b => b.CurrencyId == 1).Amount = 250.75;
-                await ViewDriver.SignOut(app);
+                await app.SignOut();
             }
         }
     }
@@ -267,24 +267,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
         {
             await app.Ui(() => ((WebViewControlRenderer.JSBridge)Native(element).JavascriptInterfaces["nativeapp"]).Message(message));
             await Task.Delay(300);
-        }
-
-        /// <summary>
-        /// Signs in with the password as the sign-in page does, waiting for the stored user id.
-        /// </summary>
-        public static async Task SignIn(AppFixture app, string user, string password)
-        {
-            await app.Device.RunOnUiThread(() => LoginHelper.Login(user, password));
-            await app.WaitFor(() => SystemResources.Resources.IsAuthorized, "the sign-in");
-            for (var i = 0; i < 50 && await app.Device.RunOnUiThread(Secure.GetUserId) == 0; i++)
-                await Task.Delay(100);
-        }
-
-        public static async Task SignOut(AppFixture app)
-        {
-            await app.StartCompleted();
-            await app.Ui(() => CoreClientHelper.SignOut(false));
-            await app.WaitFor(() => !SystemResources.Resources.IsAuthorized, "the sign-out");
         }
 
         /// <summary>
