@@ -26,11 +26,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             var start = await app.StartCompleted();
 
             Assert.IsType<ConfirmTrakingPage>(start.FirstPage);
-            var navBar = await app.Ui(() =>
-            {
-                var mainPage = ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
-                return ((MainPageViewModel)mainPage.BindingContext).NavBarItems.Select(i => i.Text).ToList();
-            });
+            var navBar = await app.Ui(() => ViewDriver.Main.NavBarItems.Select(i => i.Text).ToList());
             Assert.Equal(new[] { "Home", "Sport", "Live", "My bets", "Profile", "More" }, navBar);
             Assert.NotEmpty(await app.Device.RunOnUiThread(LocalData.GetCountries));
             // The geo-blocking service allows this machine, so no blocking alert is up.

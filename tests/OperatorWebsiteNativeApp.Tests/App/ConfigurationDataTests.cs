@@ -129,7 +129,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             // Names starting with the text come before names containing it.
             await app.Ui(() => list.SearchText = "g");
             Assert.Equal(new[] { "Germany", "Greece", "Belgium", "United Kingdom" }, await app.Ui(() => list.SearchedCountries.Select(c => c.Name).ToList()));
-            await app.Ui(() => KycSteps.Elements(countries).OfType<ListView>().Single(l => l.IsVisible).NotifyRowTapped(3));
+            await app.Ui(() => ViewDriver.Descendants(countries).OfType<ListView>().Single(l => l.IsVisible).NotifyRowTapped(3));
             await app.WaitFor(() => KycSteps.TopPage() == detail, "the document page again");
             Assert.Equal("GB", await app.Ui(() => documents.SelectedCountry.Alpha2Code));
 

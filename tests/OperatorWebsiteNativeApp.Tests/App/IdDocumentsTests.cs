@@ -56,7 +56,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             var countryList = (CountriesListViewModel)countries.BindingContext;
             await app.WaitFor(() => countryList.Countries.Count > 0, "the countries");
             await app.Ui(() => countryList.SearchText = "fra");
-            await app.Ui(() => KycSteps.Elements(countries).OfType<ListView>().Single(l => l.IsVisible).NotifyRowTapped(0));
+            await app.Ui(() => ViewDriver.Descendants(countries).OfType<ListView>().Single(l => l.IsVisible).NotifyRowTapped(0));
             await app.WaitFor(() => KycSteps.TopPage() == detail, "the document page again");
 
             // The type from the common list.
@@ -140,7 +140,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 var documents = await app.Ui(() => (IdDocumentsViewModel)page.FindByName<IdDocumentsView>("IdDocumentsViewControl").BindingContext);
                 await app.WaitFor(() => documents.Documents?.Count == 2 && documents.UserInfo != null, "the documents of alice");
                 // Verified documents show no status icon.
-                Assert.DoesNotContain(true, await app.Ui(() => KycSteps.Elements(page).OfType<DocumentsListItem>().SelectMany(i => KycSteps.Elements(i).OfType<Image>()).Select(i => i.IsVisible).ToList()));
+                Assert.DoesNotContain(true, await app.Ui(() => ViewDriver.Descendants(page).OfType<DocumentsListItem>().SelectMany(i => ViewDriver.Descendants(i).OfType<Image>()).Select(i => i.IsVisible).ToList()));
                 await app.Tap(page, "AddNewDocument");
                 var detail = await app.Shown<IdDocumentDetailPage>();
                 await app.Ui(() =>

@@ -303,7 +303,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.Ui(() =>
             {
                 var text = LanguageHelper.GetString(textKey);
-                var button = Elements(root).OfType<Button>().First(b => b.Text == text && b.IsVisible);
+                var button = ViewDriver.Descendants(root).OfType<Button>().First(b => b.Text == text && b.IsVisible);
                 Assert.True(button.IsEnabled, textKey + " is disabled");
                 button.Command.Execute(button.CommandParameter);
             });
@@ -318,20 +318,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await Task.Delay(600);
             await app.Ui(() =>
             {
-                var view = Elements(root).OfType<T>().First(match);
+                var view = ViewDriver.Descendants(root).OfType<T>().First(match);
                 view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
             });
-        }
-
-        /// <summary>
-        /// The element and everything below it.
-        /// </summary>
-        public static System.Collections.Generic.IEnumerable<Element> Elements(Element root)
-        {
-            yield return root;
-            foreach (var child in ((IElementController)root).LogicalChildren)
-                foreach (var element in Elements(child))
-                    yield return element;
         }
     }
 }

@@ -86,7 +86,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 {
                     details.FirstName = "Alice";
                     details.LastName = "Martin";
-                    var inputs = Steps.Descendants<CustomInput>(page).ToList();
+                    var inputs = ViewDriver.Descendants(page).OfType<CustomInput>().ToList();
                     inputs.Single(i => i.InputType == CustomInputTypeEnum.Picker).FindByName<Picker>("InputPicker").SelectedIndex = 0;
                     inputs.Single(i => i.InputType == CustomInputTypeEnum.DatePicker).FindByName<DatePicker>("InputDatePicker").Date = new DateTime(1990, 4, 12);
                 });
@@ -271,7 +271,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Steps.SubmitOtp(app, "000000");
                 await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage alert && alert.ErrorList?.Count > 0, "the code error");
                 Steps.Account(app, "alice", a => Assert.False(a.TelVerified));
-                await Steps.Home(app);
+                await ViewDriver.Home(app);
 
                 information = await OpenPersonalInformation();
                 await Task.Delay(600);
@@ -337,7 +337,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 // whole push group (16 and 32).
                 await app.Ui(() =>
                 {
-                    var toggles = Steps.Descendants<CustomToggledItem>(page).ToList();
+                    var toggles = ViewDriver.Descendants(page).OfType<CustomToggledItem>().ToList();
                     toggles.Single(t => t.BindingContext is NotificationItemObject n && n.Code == 8).FindByName<CustomSwitch>("SwitchControl").IsToggled = true;
                     toggles.Single(t => t.BindingContext is NotificationItemObject n && n.IsGroupItem && n.GroupName == "Push").FindByName<CustomSwitch>("SwitchControl").IsToggled = true;
                 });

@@ -71,7 +71,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 var page = await Steps.Tap<WebViewPage>(app, command);
                 Assert.Equal(app.BaseUrl + path, await app.Ui(() => ((WebViewPageViewModel)page.BindingContext).Url));
-                await Steps.Home(app);
+                await ViewDriver.Home(app);
             }
             await app.SignOut();
         }
@@ -107,7 +107,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 var profile = await Steps.ShowProfileTab(app);
                 await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
-                var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
+                var highSecurity = await app.Ui(() => ViewDriver.Main.CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
 
                 foreach (var on in new[] { true, false })
                 {
@@ -132,7 +132,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.SignIn("alice", "Alice#2024");
             var profile = await Steps.ShowProfileTab(app);
             await app.WaitFor(() => profile.UserInfo?.UserName == "alice", "alice's info");
-            var highSecurity = await app.Ui(() => Steps.Main().CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
+            var highSecurity = await app.Ui(() => ViewDriver.Main.CurrentView.FindByName<CustomSwitch>("HighSecuritySwitch"));
 
             await Task.Delay(600);
             await app.Ui(() => highSecurity.IsToggled = true);
@@ -174,45 +174,6 @@ namespace OperatorWebsiteNativeApp.Tests.App
             return (string)outbox.Last(m => (string)m["user"] == user && m["link"] != null)["link"];
         }
 
-        public static async Task Home(AppFixture app)
-        {
-            await app.StartCompleted();
-            await Task.Delay(600);
-            await app.Device.RunOnUiThread(async () =>
-            {
-                await SystemResources.GoHome();
-                return true;
-            });
-            await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && PopupNavigation.Instance.PopupStack.Count == 0 || ClosePopups(), "the main page");
-        }
-
-        private static bool ClosePopups()
-        {
-            if (PopupNavigation.Instance.PopupStack.Count > 0)
-                PopupNavigation.Instance.PopAllAsync(false);
-            return false;
-        }
-
-        /// <summary>
-        /// The elements of type T under the root, in the order they are laid out.
-        /// </summary>
-        public static System.Collections.Generic.IEnumerable<T> Descendants<T>(Element root) where T : Element
-        {
-            foreach (var child in ((IElementController)root).LogicalChildren)
-            {
-                if (child is T match)
-                    yield return match;
-                foreach (var descendant in Descendants<T>(child))
-                    yield return descendant;
-            }
-        }
-
-        public static MainPageViewModel Main()
-        {
-            var mainPage = ((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
-            return (MainPageViewModel)mainPage.BindingContext;
-        }
-
         /// <summary>
         /// Taps the Home tab, then the Profile tab, and gives the profile view's view model.
         /// </summary>
@@ -221,9 +182,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
             foreach (var tab in new[] { NavBarItemTypeEnum.Home, NavBarItemTypeEnum.Profile })
             {
                 await Task.Delay(600);
-                await app.Ui(() => Main().NavBarItemCommand.Execute(Main().NavBarItems.First(i => i.ItemType == tab)));
+                await app.Ui(() => ViewDriver.Main.NavBarItemCommand.Execute(ViewDriver.Main.NavBarItems.First(i => i.ItemType == tab)));
             }
-            return await app.Ui(() => (ProfileViewModel)Main().CurrentView.BindingContext);
+            return await app.Ui(() => (ProfileViewModel)ViewDriver.Main.CurrentView.BindingContext);
         }
 
         /// <summary>

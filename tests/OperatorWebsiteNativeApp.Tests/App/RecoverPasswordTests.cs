@@ -32,7 +32,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         /// </summary>
         private async Task<RecoverPasswordViewModel> StartRecovery(string user)
         {
-            await Steps.Home(app);
+            await ViewDriver.Home(app);
             if (await app.Ui(() => SystemResources.Resources.IsAuthorized))
                 await app.SignOut();
             var profile = await Steps.ShowProfileTab(app);
