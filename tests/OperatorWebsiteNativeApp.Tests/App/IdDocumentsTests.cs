@@ -161,7 +161,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.Equal(2, app.Server(s => s.FindById(alice).Documents.Count));
                 Assert.Equal(popups, await app.Ui(() => PopupNavigation.Instance.PopupStack.Count));
 
-                // With the code, the document is added and both pages close.
+                // A wrong code is refused; the right one on the same page adds the document and
+                // both pages close.
                 await app.Tap(detail, "UploadDocuments");
                 otpPage = await app.Shown<OtpAuthorizationPage>();
                 var otp = (OtpAuthorizationViewModel)otpPage.BindingContext;
@@ -169,12 +170,16 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.Ui(() => otp.ResendCodeCommand.Execute(null));
                 for (var i = 0; i < 100 && app.Server(s => s.Outbox.Count) == sent; i++)
                     await Task.Delay(100);
-                var code = await app.LastCode("alice");
-                await app.Ui(() =>
+                foreach (var code in new[] { "0000", await app.LastCode("alice") })
                 {
-                    otp.TempText = code;
-                    otp.SubmitCommand.Execute(null);
-                });
+                    await app.Ui(() =>
+                    {
+                        otp.TempText = code;
+                        otp.SubmitCommand.Execute(null);
+                    });
+                    if (code == "0000")
+                        await app.WaitFor(() => otp.Items.All(i => !i.IsValid) && app.Server(s => s.FindById(alice).Documents.Count) == 2, "the code refused");
+                }
                 await app.WaitFor(() => KycSteps.TopPage() == page && documents.Documents.Count == 3, "the list with the new document");
                 Assert.Equal("DL-552", app.Server(s => s.FindById(alice).Documents.Last().DocumentNumber));
             }

@@ -13,6 +13,7 @@ using Operator.Website.NativeApp.ViewModels.Profile;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
@@ -48,6 +49,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Steps.Account(app, "alice", a => a.Balances[0].Amount = 300);
                 await app.Ui(() => profile.RefreshCommand.Execute(null));
                 await app.WaitFor(() => profile.CurrentBalance?.DisplayBalance == "€300.00", "the refreshed balance");
+
             }
             finally
             {
@@ -76,25 +78,43 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.SignOut();
         }
 
+        /// <summary>
+        /// With one-time codes on, a closed code page resets nothing and leaves no listener
+        /// behind; a wrong code is refused and the right one on the same page resets the code.
+        /// </summary>
         [Fact]
-        public async Task TelephoneCodeIsShownAndReset()
+        public async Task TelephoneCodeIsShownAndResetWithTheRightCodeAfterAWrongOne()
         {
             await app.SignIn("alice", "Alice#2024");
+            Steps.Account(app, "alice", a => a.OtpOn = true);
             try
             {
                 var profile = await Steps.ShowProfileTab(app);
-                await app.WaitFor(() => profile.TelephoneCode == "4821", "the telephone code");
+                await app.WaitFor(() => profile.TelephoneCode == "4821" && profile.UserInfo?.IsOtpOn == true, "the telephone code");
 
                 await app.Ui(() => profile.ShowHideTelephoneCodeCommand.Execute(null));
                 Assert.True(await app.Ui(() => profile.ShowTelephoneCode));
-                await app.Ui(() => profile.ResetTelephoneCodeCommand.Execute(null));
-                await app.WaitFor(() => profile.TelephoneCode != "4821", "a new telephone code");
+                Func<Task<bool>> listening = () => app.Ui(() => typeof(OtpHelper).GetField(nameof(OtpHelper.OtpResultEvent), BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SystemResources.Otp) != null);
+                var otpPage = await Steps.Tap<OtpAuthorizationPage>(app, () => profile.ResetTelephoneCodeCommand);
+                await Steps.Tap<MainPage>(app, () => ((OtpAuthorizationViewModel)otpPage.BindingContext).NavigateBackCommand);
+                Assert.False(await listening());
+
+                otpPage = await Steps.Tap<OtpAuthorizationPage>(app, () => profile.ResetTelephoneCodeCommand);
+                await Steps.SubmitOtp(app, "0000");
+                await app.WaitFor(() => ((OtpAuthorizationViewModel)otpPage.BindingContext).Items.All(i => !i.IsValid), "the code refused");
+                await Steps.SubmitCodeSent(app, "alice");
+                await app.WaitFor(() => Shell.Current.CurrentPage is MainPage && profile.TelephoneCode != "4821", "a new telephone code");
                 var shown = await app.Ui(() => profile.TelephoneCode);
                 Steps.Account(app, "alice", a => Assert.Equal(a.TelephoneCode, shown));
+                Assert.False(await listening());
             }
             finally
             {
-                Steps.Account(app, "alice", a => a.TelephoneCode = "4821");
+                Steps.Account(app, "alice", a =>
+                {
+                    a.TelephoneCode = "4821";
+                    a.OtpOn = false;
+                });
             }
             await app.SignOut();
         }

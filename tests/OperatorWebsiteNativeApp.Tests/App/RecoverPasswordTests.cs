@@ -84,27 +84,39 @@ namespace OperatorWebsiteNativeApp.Tests.App
         }
 
         [Fact]
-        public async Task WrongLastDigitsAndAWrongCodeAreRefused()
+        public async Task WrongLastDigitsAndAWrongCodeAreRefusedThenTheRightCodeResets()
         {
             var recovery = await StartRecovery("dave");
-            await app.Ui(() =>
+            try
             {
-                recovery.MobileTappedCommand.Execute(null);
-                recovery.NextCommand.Execute(null);
-                recovery.LastFourDigit = "1111";
-                recovery.NextCommand.Execute(null);
-            });
-            await app.WaitFor(() => !recovery.IsInputDataValid, "the digits refused");
+                await app.Ui(() =>
+            {
+                    recovery.MobileTappedCommand.Execute(null);
+                    recovery.NextCommand.Execute(null);
+                    recovery.LastFourDigit = "1111";
+                    recovery.NextCommand.Execute(null);
+                });
+                await app.WaitFor(() => !recovery.IsInputDataValid, "the digits refused");
 
-            await app.Ui(() =>
+                await app.Ui(() =>
+                {
+                    recovery.LastFourDigit = "5678";
+                    recovery.NextCommand.Execute(null);
+                });
+                await Steps.SubmitOtp(app, "0000", newPassword: "Dave#2025");
+                var otp = await app.Ui(() => (OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext);
+                await app.WaitFor(() => otp.Items.All(i => !i.IsValid), "the code refused");
+                Steps.Account(app, "dave", a => Assert.Equal("Dave#2024", a.Password));
+
+                // The right code on the same page resets the password.
+                await Steps.SubmitCodeSent(app, "dave", newPassword: "Dave#2025");
+                await app.WaitFor(() => Shell.Current.CurrentPage is Operator.Website.NativeApp.MainPage, "the main page");
+                Steps.Account(app, "dave", a => Assert.Equal("Dave#2025", a.Password));
+            }
+            finally
             {
-                recovery.LastFourDigit = "5678";
-                recovery.NextCommand.Execute(null);
-            });
-            await Steps.SubmitOtp(app, "0000", newPassword: "Dave#2025");
-            var otp = await app.Ui(() => (OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext);
-            await app.WaitFor(() => otp.Items.All(i => !i.IsValid), "the code refused");
-            Steps.Account(app, "dave", a => Assert.Equal("Dave#2024", a.Password));
+                Steps.Account(app, "dave", a => a.Password = "Dave#2024");
+            }
         }
     }
 }

@@ -29,6 +29,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                 Request = request;
                 // The subscription is keyed to this instance, so Request is read when the message
                 // arrives; a later OpenOtp call replaces both the handler and Request.
+                MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
                 MessagingCenter.Subscribe<OtpResult>(this, MessagingCenterProperty.OtpResult, async (res) =>
                 {
                     if (res.OtpActionType == OtpActionTypeEnum.Resend)
@@ -66,9 +67,8 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                     }
                     else if (res.OtpActionType == OtpActionTypeEnum.Result)
                     {
-                        // Unsubscribe before raising the event so a listener that opens another
-                        // passcode flow gets a fresh subscription that this one cannot remove.
-                        MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
+                        // The subscription stays, so a refused code can be followed by another on
+                        // the same page; Closed or CloseOtp ends it.
                         RaiseOtpResultEvent(res.Code,res.Password);
                     }
                     else if (res.OtpActionType == OtpActionTypeEnum.Closed)
@@ -109,7 +109,8 @@ namespace Operator.Website.NativeApp.Resources.Helpers
             try
             {
                 // Subscribe before requesting the code so a message from the page is never missed
-                // once it is open.
+                // once it is open; it replaces an earlier flow's subscription.
+                MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
                 MessagingCenter.Subscribe<OtpResult>(this, MessagingCenterProperty.OtpResult, async (res) =>
                 {
                     if (res.OtpActionType == OtpActionTypeEnum.Resend)
@@ -211,6 +212,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
         {
             try
             {
+                MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
                 MessagingCenter.Subscribe<OtpResult>(this, MessagingCenterProperty.OtpResult, async (res) =>
                 {
                     if (res.OtpActionType == OtpActionTypeEnum.Resend)

@@ -200,6 +200,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                 var updateResult = (UpdateContactInfoResponse)await CoreClientHelper.Execute(CoreClientEnum.UpdateContactInfo, request, true);
                 if (updateResult.StatusCode == StatusCode.OkAcCEPTED)
                 {
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                     // A true flag makes the next save tap report EmailSent instead of sending
                     // again.
                     EmailLinkSent = true;
@@ -226,8 +227,11 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         private void OtpResultEvent(string code, string password)
         {
             // The password passed in by the OTP event is ignored; the request uses the Password
-            // bound to this screen.
-            UpdateEmail(code);
+            // bound to this screen. An empty code means the OTP page was closed.
+            if (string.IsNullOrEmpty(code))
+                SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+            else
+                UpdateEmail(code);
         }
 
         /// <summary>

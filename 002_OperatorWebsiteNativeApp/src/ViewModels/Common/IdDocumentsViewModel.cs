@@ -299,6 +299,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                 if (result.StatusCode == StatusCode.Success)
                 {
                     // The OTP page, when one was used, is above the detail page.
+                    SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
                     if (!string.IsNullOrEmpty(otp))
                         await SystemResources.Otp.CloseOtp();
 
@@ -343,6 +344,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                 if (result.StatusCode == StatusCode.Success)
                 {
+                    SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
                     if (!string.IsNullOrEmpty(otp))
                         await SystemResources.Otp.CloseOtp();
 
@@ -364,15 +366,17 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
         /// <summary>
         /// Entered by the OTP flow; the code becomes the request's Otp, and the password argument
-        /// is not used. Unsubscribes first, so codes asked for by other pages do not reach it; an
-        /// empty code means the OTP page was closed, and nothing is sent.
+        /// is not used. An empty code means the OTP page was closed: it unsubscribes, so codes
+        /// asked for by other pages do not reach it, and nothing is sent. A saved document
+        /// unsubscribes too; a refused code keeps it for the next code.
         /// </summary>
         private void OtpResultEvent(string code, string password)
         {
-            SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
-
             if (string.IsNullOrEmpty(code))
+            {
+                SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
                 return;
+            }
 
             if (this.IsNew)
                 this.SaveNewDocument(code);

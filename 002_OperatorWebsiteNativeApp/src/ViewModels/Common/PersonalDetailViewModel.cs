@@ -386,11 +386,13 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         }
         /// <summary>
         /// Raised by the OTP dialog. The password argument is not used here. The handler detaches
-        /// itself, so a later OTP result of another screen does not save the birth date again.
+        /// itself when the dialog is closed (empty code) or the birth date is saved, so a later
+        /// OTP result of another screen does not save the birth date again.
         /// </summary>
         private void SaveBirthDateOtpResultEvent(string code, string password)
         {
-            SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
+            if (string.IsNullOrEmpty(code))
+                SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
             SaveBirthDate(code);
         }
 
@@ -409,6 +411,8 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                         Otp = code
                     };
                     SetDateOfBirthResponse result = (SetDateOfBirthResponse)await CoreClientHelper.Execute(CoreClientEnum.SetDateOfBirth, request);
+                    if (result.StatusCode == StatusCode.Success)
+                        SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
                     // Only the first failure is kept: once MainResult is false, later calls
                     // neither clear it nor overwrite MainStatusCode. The same rule holds in
                     // SaveCommand, so the reported status is the earliest failing call.

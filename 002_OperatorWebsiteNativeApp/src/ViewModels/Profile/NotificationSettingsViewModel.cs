@@ -152,9 +152,15 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
             }
         }
 
+        /// <summary>
+        /// An empty code means the OTP screen was closed, which ends the flow.
+        /// </summary>
         private void OtpResultEvent(string code, string password)
         {
-            SaveAndExit(code);
+            if (string.IsNullOrEmpty(code))
+                SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+            else
+                SaveAndExit(code);
         }
 
         private async void SaveAndExit(string otp = null)

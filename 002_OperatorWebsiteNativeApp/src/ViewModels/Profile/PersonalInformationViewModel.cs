@@ -200,12 +200,12 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         {
             try
             {
-                // The handler detaches itself first. Each MobileVerifyCommand then delivers
-                // exactly one OTP result, and repeated opens do not stack handlers.
-                SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                 // An empty code means no code was entered, so the server is not called. The OTP
-                // view is then left for the Otp component to close.
-                if (!String.IsNullOrEmpty(code))
+                // view is then left for the Otp component to close. The handler detaches itself
+                // then, or on success, so repeated opens do not stack handlers.
+                if (String.IsNullOrEmpty(code))
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+                else
                 {
                     VerifyUserTelephoneRequest telRequest = new VerifyUserTelephoneRequest { Otp = code, UserId = await Secure.GetUserId() };
                     var telResult = (VerifyUserTelephoneResponse)await CoreClientHelper.Execute(CoreClientEnum.VerifyUserTelephone, telRequest, true);
@@ -213,6 +213,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     {
                         // The OTP view closes only on success, so the user can retry a wrong code
                         // without reopening it.
+                        SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                         await SystemResources.Otp.CloseOtp();
                     }
                 }

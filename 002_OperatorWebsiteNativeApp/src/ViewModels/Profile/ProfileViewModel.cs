@@ -309,11 +309,14 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
 
         /// <summary>
         /// Callback from the OTP dialog during a telephone code reset. The password argument is not
-        /// used.
+        /// used; an empty code means the dialog was closed, which ends the flow.
         /// </summary>
         private void OtpResultEvent(string code, string password)
         {
-            this.ResetTelephoneCode(code);
+            if (string.IsNullOrEmpty(code))
+                SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
+            else
+                this.ResetTelephoneCode(code);
         }
 
         /// <summary>
@@ -633,7 +636,8 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         // otherwise it runs at once without one.
                         if (UserInfo.IsOtpOn == true)
                         {
-                            // Detached in ResetTelephoneCode after a successful reset.
+                            // Detached in ResetTelephoneCode after a successful reset, or when
+                            // the dialog is closed.
                             SystemResources.Otp.OtpResultEvent += this.OtpResultEvent;
                             SystemResources.Otp.OpenOtp(new OtpRequestObject());
                         }

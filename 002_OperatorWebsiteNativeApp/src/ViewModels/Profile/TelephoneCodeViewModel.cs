@@ -42,11 +42,14 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
 
         /// <summary>
         /// Handler for the one-time password popup; only the entered code is passed on, the
-        /// password argument is ignored.
+        /// password argument is ignored. An empty code means the popup was closed.
         /// </summary>
         private void OtpResultEvent(string code, string password)
         {
-            ResetTelephoneCode(code);
+            if (string.IsNullOrEmpty(code))
+                SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+            else
+                ResetTelephoneCode(code);
         }
 
         /// <summary>
@@ -153,8 +156,8 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     {
                         if (UserInfo.IsOtpOn == true)
                         {
-                            // Subscribed before the popup opens so the result is not missed; each
-                            // tap adds another subscription, and only success removes one.
+                            // Subscribed before the popup opens so the result is not missed;
+                            // success or closing the popup removes it.
                             SystemResources.Otp.OtpResultEvent += OtpResultEvent;
                             SystemResources.Otp.OpenOtp(new OtpRequestObject());
                         }

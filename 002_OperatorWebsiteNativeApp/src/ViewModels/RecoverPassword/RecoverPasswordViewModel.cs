@@ -319,14 +319,20 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
         }
 
         /// <summary>
-        /// Runs once the OTP page returns the code and new password. The handler is detached right
-        /// after the reset call, so it fires at most once per subscription, but only if that call
-        /// does not throw.
+        /// Runs once the OTP page returns the code and new password. The handler is detached when
+        /// the page is closed (empty code) or the reset succeeds; a refused code leaves it for the
+        /// next code typed on the same page.
         /// </summary>
         private async void OtpResultEvent(string code, string password)
         {
             try
             {
+                if (string.IsNullOrEmpty(code))
+                {
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
+                    return;
+                }
+
                 var request = new ResetPasswordRequest()
                 {
                     UserId = UserId,
@@ -336,10 +342,9 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
 
                 var result = (ResetPasswordResponse)await CoreClientHelper.Execute(CoreClientEnum.ResetPassword, request);
 
-                SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
-
                 if (result.StatusCode == StatusCode.Success)
                 {
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                     await SystemResources.GoHome();
                     AlertHelper.ShowAlert("PasswordChangedSuccessfully",
                         AlertTypeEnum.Success);
