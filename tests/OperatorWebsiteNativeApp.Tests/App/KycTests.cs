@@ -120,6 +120,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
             var address = await StepModel<ResidentialAddressViewModel>(kyc, "ResidentialAddressViewControl");
             await app.WaitFor(() => address.IsCityVisible, "the address fields");
             Assert.False(await app.Ui(() => address.IsRegionVisible || address.IsCountyVisible || address.IsAddress2Visible));
+
+            // Next on the empty address is refused; once it is filled in, it is saved.
+            await app.Tap(await app.Ui(() => kyc.CurrentView), "Next");
+            await Task.Delay(500);
+            Assert.False(await app.Ui(() => address.IsCityValid || address.IsAddress1Valid || address.IsPostalCodeValid));
+            Assert.True(await app.Ui(() => kyc.CurrentView is KycAddress));
+            Assert.Null(app.Server(s => s.FindById(Carol).Address.Town));
             await app.Ui(() =>
             {
                 address.City = "Leeds";

@@ -48,12 +48,18 @@ namespace OperatorWebsiteNativeApp.Tests.App
             var errors = app.LoggedErrors.Count;
             Assert.Equal("United Kingdom", await app.Ui(() => address.Country.Name));
 
+            // Without a town the save is refused; with it, it goes through.
             await app.Ui(() =>
             {
-                address.City = "London";
                 address.Address1 = "221B Baker Street";
                 address.PostalCode = "NW1 6XE";
             });
+            await app.Tap(page, "SaveChanges");
+            await Task.Delay(500);
+            Assert.False(await app.Ui(() => address.IsCityValid));
+            Assert.Same(page, await app.Ui(() => KycSteps.TopPage()));
+            Assert.Null(app.Server(s => s.FindById(Carol).Address.AddressLine1));
+            await app.Ui(() => address.City = "London");
             await app.Tap(page, "SaveChanges");
 
             await app.WaitFor(() => KycSteps.TopPage() != page, "the address page to close");

@@ -129,9 +129,6 @@ namespace Operator.Website.NativeApp.ViewModels.Common
             }
         }
 
-        /// <summary>
-        /// Starts true and is only ever set to false by CheckValidations; nothing shown resets it.
-        /// </summary>
         private bool _isRegionValid = true;
         public bool IsRegionValid
         {
@@ -527,53 +524,29 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         }
 
         /// <summary>
-        /// Marks each field that is shown, required and unfilled as invalid, then returns true only
-        /// if all seven are valid. Fields that are hidden or optional are never checked. An
-        /// exception returns false.
+        /// Decides each field's flag afresh: invalid when it is shown, required and unfilled, else
+        /// valid; then returns true only if all seven are valid. An exception returns false.
         /// </summary>
         private bool CheckValidations()
         {
             try
             {
-                if (IsRegionVisible && IsRegionRequired && string.IsNullOrEmpty(Region))
-                {
-                    IsRegionValid = false;
-                }
+                IsRegionValid = !(IsRegionVisible && IsRegionRequired && string.IsNullOrEmpty(Region));
 
-                if (IsCityVisible && IsCityRequired && string.IsNullOrEmpty(City))
-                {
-                    IsCityValid = false;
-                }
+                IsCityValid = !(IsCityVisible && IsCityRequired && string.IsNullOrEmpty(City));
 
-                if (IsCountyVisible && IsCountyRequired && string.IsNullOrEmpty(County))
-                {
-                    IsCountyValid = false;
-                }
+                IsCountyValid = !(IsCountyVisible && IsCountyRequired && string.IsNullOrEmpty(County));
 
                 // Address lines need at least 3 characters: "12" fails and "12 " passes, because
                 // the length is not trimmed.
-                if (IsAddress1Visible && IsAddress1Required && (string.IsNullOrEmpty(Address1) || Address1.Length < 3))
-                {
-                    IsAddress1Valid = false;
-                }
+                IsAddress1Valid = !(IsAddress1Visible && IsAddress1Required && (string.IsNullOrEmpty(Address1) || Address1.Length < 3));
 
-                if (IsAddress2Visible && IsAddress2Required && (string.IsNullOrEmpty(Address2) || Address2.Length < 3))
-                {
-                    IsAddress2Valid = false;
-                }
+                IsAddress2Valid = !(IsAddress2Visible && IsAddress2Required && (string.IsNullOrEmpty(Address2) || Address2.Length < 3));
 
-                if (IsAddress3Visible && IsAddress3Required && (string.IsNullOrEmpty(Address3) || Address3.Length < 3))
-                {
-                    IsAddress3Valid = false;
-                }
+                IsAddress3Valid = !(IsAddress3Visible && IsAddress3Required && (string.IsNullOrEmpty(Address3) || Address3.Length < 3));
 
-                if (IsPostalCodeVisible && IsPostalCodeRequired && string.IsNullOrEmpty(PostalCode))
-                {
-                    IsPostalCodeValid = false;
-                }
+                IsPostalCodeValid = !(IsPostalCodeVisible && IsPostalCodeRequired && string.IsNullOrEmpty(PostalCode));
 
-                // The flags are read as they stand, so a field marked invalid by an earlier call
-                // keeps this result false until something else sets it back to true.
                 return IsRegionValid && IsCityValid && IsCountyValid && IsAddress1Valid && IsAddress2Valid && IsAddress3Valid && IsPostalCodeValid;
             }
             catch (Exception ex)
