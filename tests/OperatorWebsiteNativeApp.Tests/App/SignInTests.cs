@@ -134,8 +134,10 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.Equal(1001u, await Secure.GetUserId());
         }
 
-        [Fact]
-        public async Task SolmeDexWebLoginTurnsTheTokenCookieIntoASignedInSession()
+        [Theory]
+        [InlineData("alice", "Alice#2024", 250.75, 2)]
+        [InlineData("carol", "Carol#2024", 0, 0)]
+        public async Task SolmeDexWebLoginTurnsTheTokenCookieIntoASignedInSession(string user, string password, double balance, int documents)
         {
             await SignedOut();
             var sportsBook = await app.Ui(() => ((Grid)((ContentPage)Shell.Current.CurrentPage).Content).Children.OfType<SportsBookView>().First().BindingContext);
@@ -154,8 +156,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
             {
                 var response = await client.PostAsync(url, new FormUrlEncodedContent(new Dictionary<string, string>
                 {
-                    ["username"] = "alice",
-                    ["password"] = "Alice#2024"
+                    ["username"] = user,
+                    ["password"] = password
                 }));
                 response.EnsureSuccessStatusCode();
             }
@@ -170,7 +172,11 @@ namespace OperatorWebsiteNativeApp.Tests.App
 
             await app.WaitFor(() => SystemResources.Resources.IsAuthorized && Shell.Current.CurrentPage is MainPage, "signed in on MainPage");
             Assert.Equal(token, SystemResources.Resources.SportAuthToken);
-            await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 250.75, "the balance");
+            await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == balance, "the balance");
+
+            var profile = await Steps.ShowProfileTab(app);
+            await app.WaitFor(() => profile.UserInfo?.UserName == user && profile.Documents?.IdDocuments?.Count == documents && profile.CurrentBalance?.BalanceAmount == balance && !profile.IsBusy, user + "'s info, documents and balance");
+            Assert.True(SystemResources.Resources.IsAuthorized);
         }
 
         [Fact]

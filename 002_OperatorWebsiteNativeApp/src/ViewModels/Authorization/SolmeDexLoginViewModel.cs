@@ -77,6 +77,7 @@ namespace Operator.Website.NativeApp.ViewModels.Authorization
                         if (cookie?.Value is not null)
                         {
                             SystemResources.Resources.SportAuthToken = cookie?.Value;
+                            await Secure.SaveData("UserId", (await SolmeDexServiceHelper.LoadBalance())?.Id);
                             SystemResources.Resources.IsAuthorized = true;
                             await SystemResources.GoBack();
                         }
