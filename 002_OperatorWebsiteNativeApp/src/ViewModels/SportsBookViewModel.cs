@@ -257,6 +257,9 @@ namespace Operator.Website.NativeApp.ViewModels
                     SystemResources.Resources.SportAuthToken = ((GetServiceAuthTokenResponse)await CoreClientHelper.Execute(CoreClientEnum.GetServiceAuthToken,
                         new Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests.GetServiceAuthTokenRequest { UserId = await Secure.GetUserId() }))?.Token.ToString();
                 await LoadServiceDataHelper.LoadBalance(false);
+                var playerMessage = await SolmeDexServiceHelper.GetPlayerMessage();
+                if (!string.IsNullOrEmpty(playerMessage?.Message))
+                    AlertHelper.ShowAlert(playerMessage.Message, Resources.CustomObjects.AlertTypeEnum.Normal);
                 IsBalanceBusy = false;
             }
             catch (Exception ex)

@@ -61,6 +61,20 @@ namespace OperatorWebsiteNativeApp.Tests.App
             Assert.True(list.ErrorList.All(e => e.HasBullet));
             await app.Ui(() => ViewDriver.Click(list.FindByName<Button>("CloseButton")));
             await Closed();
+
+            // The server's player message after sign-in: dave's own, once; carol has none.
+            await app.SignIn("dave", "Dave#2024");
+            var message = await Shown();
+            Assert.Equal("Your account is self-excluded: betting is not allowed.", message.Message);
+            await Task.Delay(500);
+            Assert.Single(await app.Ui(() => PopupNavigation.Instance.PopupStack));
+            await app.Ui(() => ViewDriver.Click(message.FindByName<Button>("CloseButton")));
+            await Closed();
+            await app.SignIn("carol", "Carol#2024");
+            await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.Username == "carol", "carol's balance");
+            await Task.Delay(500);
+            Assert.Empty(await app.Ui(() => PopupNavigation.Instance.PopupStack));
+            await app.SignOut();
         }
 
         [Fact]

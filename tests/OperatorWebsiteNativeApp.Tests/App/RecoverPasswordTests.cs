@@ -75,6 +75,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.Equal(StatusCode.InvalidUserPassword, await SignIn("dave", "Dave#2024"));
                 Assert.Equal(StatusCode.Ok, await SignIn("dave", "Dave#2025"));
                 await app.WaitFor(() => SystemResources.Resources.IsAuthorized, "dave signed in");
+                await app.WaitFor(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, "dave's player message");
+                await ViewDriver.Home(app);
                 await app.SignOut();
             }
             finally

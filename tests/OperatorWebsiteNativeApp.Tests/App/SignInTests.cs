@@ -98,6 +98,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.WaitFor(() => SystemResources.Resources.IsAuthorized && Shell.Current.CurrentPage is MainPage, "signed in on MainPage");
             Assert.Equal(1002u, await Secure.GetUserId());
             await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 1200, "the balance");
+            await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage box && box.Message == "Welcome back, Bob.", "bob's player message");
+            await ViewDriver.Home(app);
         }
 
         [Fact]
