@@ -239,6 +239,10 @@ namespace Operator.Website.NativeApp.ViewModels.Common
         {
             try
             {
+                // Text that is not such a message reads as null (errors handled), so it is ignored.
+                var message = JsonConvert.DeserializeObject<WebPostMessageObject>((string)data, new JsonSerializerSettings { Error = (sender, error) => error.ErrorContext.Handled = true });
+                if (!string.IsNullOrEmpty(message?.data?.Telephone))
+                    OpenOtpDialog(message.data.Telephone);
             }
             catch (Exception ex)
             {
