@@ -6,6 +6,7 @@ using Operator.Website.NativeApp.Pages.Profile;
 using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Controls;
 using Operator.Website.NativeApp.Resources.CustomObjects;
+using Operator.Website.NativeApp.Resources.Helpers;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Operator.Website.NativeApp.Views.Common;
@@ -309,8 +310,13 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.Equal("Français", await app.Ui(() => information.SelectedLanguage.Name));
                 Steps.Account(app, "alice", a => Assert.Equal("fr", a.Language));
 
-                // The currency is chosen on the device only, as the code does it.
-                await Choose(() => information.ChangeCurrencyCommand, "USD");
+                // The currency item is enabled by the feed; the currency is chosen on the device
+                // only, as the code does it.
+                await Choose(() => new Command(() =>
+                {
+                    var item = ViewDriver.Descendants(Shell.Current.CurrentPage).OfType<CustomMenuArrowItem>().First(i => i.Text == LanguageHelper.GetString("PreferredCurrency"));
+                    item.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(item);
+                }), "USD");
                 Assert.Equal("USD", await app.Ui(() => information.SelectedCurrency.AlphabeticCode));
                 Steps.Account(app, "alice", a => Assert.Equal(1u, a.PreferredCurrencyId));
             }

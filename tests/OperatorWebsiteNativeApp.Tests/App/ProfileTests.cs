@@ -50,10 +50,21 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.Ui(() => profile.RefreshCommand.Execute(null));
                 await app.WaitFor(() => profile.CurrentBalance?.DisplayBalance == "€300.00", "the refreshed balance");
 
+                // Every button and item of the view has its text, in French and in English.
+                var view = await app.Ui(() => ViewDriver.Main.CurrentView);
+                foreach (var language in new[] { "fr", "en" })
+                {
+                    await app.Ui(() => LanguageHelper.ChangeLanguage(LanguageHelper.GetLanguages().First(l => l.Alpha2Code == language)));
+                    var texts = await app.Ui(() => ViewDriver.Descendants(view).OfType<Button>().Where(b => b.Parent is not BiometricButtonControl).Select(b => b.Text)
+                        .Concat(ViewDriver.Descendants(view).OfType<CustomMenuArrowItem>().Select(i => i.Text)).ToList());
+                    Assert.DoesNotContain(texts, string.IsNullOrEmpty);
+                    Assert.Contains(language == "fr" ? "Se déconnecter" : "Log out", texts);
+                }
             }
             finally
             {
                 Steps.Account(app, "alice", a => a.Balances[0].Amount = 250.75);
+                await app.Ui(() => LanguageHelper.ChangeLanguage(LanguageHelper.GetLanguages().First(l => l.Alpha2Code == "en")));
             }
             await app.SignOut();
         }

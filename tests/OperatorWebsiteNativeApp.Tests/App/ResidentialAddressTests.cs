@@ -90,6 +90,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 address.IsRegionRequired, address.IsCityRequired, address.IsCountyRequired, address.IsAddress1Required,
                 address.IsAddress2Required, address.IsAddress3Required, address.IsPostalCodeRequired
             }));
+            // Each field shown has a label of its own.
+            var labels = await app.Ui(() => ViewDriver.Descendants(page).OfType<Operator.Website.NativeApp.Resources.Controls.CustomEntry>().Where(e => e.IsVisible).Select(e => e.Placeholder).ToList());
+            Assert.Equal(6, labels.Distinct().Count());
 
             // No town, and a first line under three characters.
             await app.Ui(() =>
