@@ -58,7 +58,11 @@ namespace Plugin.Fingerprint
             return Task.FromResult(device.IsAvailable ? device.AuthenticationType : AuthenticationType.None);
         }
 
-        public Task<FingerprintAuthenticationResult> AuthenticateAsync(AuthenticationRequestConfiguration authRequestConfig, CancellationToken cancellationToken = default)
+        /// <summary>
+        /// Shows the prompt and answers after the call has returned, as the system prompt answers
+        /// later, posted to the caller's context (the UI loop).
+        /// </summary>
+        public async Task<FingerprintAuthenticationResult> AuthenticateAsync(AuthenticationRequestConfiguration authRequestConfig, CancellationToken cancellationToken = default)
         {
             if (authRequestConfig == null)
                 throw new ArgumentNullException(nameof(authRequestConfig));
@@ -80,10 +84,11 @@ namespace Plugin.Fingerprint
                 Console.WriteLine("the device shows the biometric prompt \"" + authRequestConfig.Title + "\" (" + authRequestConfig.Reason + ")" + over + ": " + status);
             }
 
+            await Task.Yield();
             var result = new FingerprintAuthenticationResult { Status = status };
             if (status != FingerprintAuthenticationResultStatus.Succeeded)
                 result.ErrorMessage = GetErrorMessage(status);
-            return Task.FromResult(result);
+            return result;
         }
 
         static string GetErrorMessage(FingerprintAuthenticationResultStatus status)

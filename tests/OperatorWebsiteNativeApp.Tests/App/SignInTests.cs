@@ -173,30 +173,34 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.WaitFor(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 250.75, "the balance");
         }
 
-        [Fact]
+        [Fact(Timeout = 120000)]
         public async Task BiometricToggleStoresTheSensorsAnswerAndSignsInWithStoredCredentials()
         {
             await SignedOut();
             await app.Ui(() => Task.WhenAll(Secure.SaveData("Username", "alice"), Secure.SaveData("Password", "Alice#2024")));
             var sensor = Plugin.Fingerprint.CrossFingerprint.Device;
             sensor.IsAvailable = true;
+            // The setting as stored at each write: one write per answered prompt.
+            var stored = new List<int>();
+            Action<string> note = name =>
+            {
+                if (name == nameof(Settings.BiometricAuthentication))
+                    stored.Add(Settings.BiometricAuthentication);
+            };
+            Settings.OnSettingsChanged += note;
             try
             {
                 var more = (MoreViewModel)NavBarView(NavBarItemTypeEnum.None).BindingContext;
+                var toggle = await app.Ui(() => ViewDriver.Find<CustomSwitch>(ViewDriver.Find<CustomToggledItem>(NavBarView(NavBarItemTypeEnum.None), t => t.Text == more.BiometricText)));
                 sensor.UserAnswer = FingerprintAuthenticationResultStatus.Failed;
-                await app.Ui(() =>
-                {
-                    more.IsBiometricAuthActive = true;
-                    more.BiometricAuthCommand.Execute(null);
-                });
-                await app.WaitFor(() => !more.IsBiometricAuthActive && Settings.BiometricAuthentication == 2, "the switch turned back off");
+                await app.Ui(() => toggle.IsToggled = true);
+                await app.WaitFor(() => !toggle.IsToggled && !more.IsBiometricAuthActive && stored.Count > 0, "the switch turned back off");
+                await Task.Delay(300);
+                Assert.Equal(new[] { 2 }, await app.Ui(() => stored.ToArray()));
                 sensor.UserAnswer = FingerprintAuthenticationResultStatus.Succeeded;
-                await app.Ui(() =>
-                {
-                    more.IsBiometricAuthActive = true;
-                    more.BiometricAuthCommand.Execute(null);
-                });
-                await app.WaitFor(() => more.IsBiometricAuthActive && Settings.BiometricAuthentication == 1, "biometric sign-in on");
+                await app.Ui(() => toggle.IsToggled = true);
+                await app.WaitFor(() => toggle.IsToggled && more.IsBiometricAuthActive && Settings.BiometricAuthentication == 1, "biometric sign-in on");
+                Assert.Equal(new[] { 2, 1 }, await app.Ui(() => stored.ToArray()));
 
                 var button = await app.Ui(() => Descendants<BiometricButtonControl>(NavBarView(NavBarItemTypeEnum.Profile)).Single());
                 await app.WaitFor(() => button.IsVisible, "the biometric button");
@@ -212,6 +216,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             }
             finally
             {
+                Settings.OnSettingsChanged -= note;
                 sensor.IsAvailable = false;
                 sensor.UserAnswer = FingerprintAuthenticationResultStatus.Succeeded;
                 await app.Ui(() => Settings.BiometricAuthentication = 2);
