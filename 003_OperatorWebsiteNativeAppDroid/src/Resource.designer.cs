@@ -118,52 +118,55 @@ namespace Operator.Website.NativeApp.Droid {
             public const int promo = 2130837539;
             
             // aapt resource value: 0x7F020024
-            public const int renvavex_logo = 2130837540;
+            public const int promoselected = 2130837540;
             
             // aapt resource value: 0x7F020025
-            public const int rules = 2130837541;
+            public const int renvavex_logo = 2130837541;
             
             // aapt resource value: 0x7F020026
-            public const int search = 2130837542;
+            public const int rules = 2130837542;
             
             // aapt resource value: 0x7F020027
-            public const int sendemailblue = 2130837543;
+            public const int search = 2130837543;
             
             // aapt resource value: 0x7F020028
-            public const int smartphone = 2130837544;
+            public const int sendemailblue = 2130837544;
             
             // aapt resource value: 0x7F020029
-            public const int sport = 2130837545;
+            public const int smartphone = 2130837545;
             
             // aapt resource value: 0x7F02002A
-            public const int sportselected = 2130837546;
+            public const int sport = 2130837546;
             
             // aapt resource value: 0x7F02002B
-            public const int statistics = 2130837547;
+            public const int sportselected = 2130837547;
             
             // aapt resource value: 0x7F02002C
-            public const int termsofuse = 2130837548;
+            public const int statistics = 2130837548;
             
             // aapt resource value: 0x7F02002D
-            public const int timeyellow = 2130837549;
+            public const int termsofuse = 2130837549;
             
             // aapt resource value: 0x7F02002E
-            public const int torsavexlogodark = 2130837550;
+            public const int timeyellow = 2130837550;
             
             // aapt resource value: 0x7F02002F
-            public const int touchid = 2130837551;
+            public const int torsavexlogodark = 2130837551;
             
             // aapt resource value: 0x7F020030
-            public const int tutorials = 2130837552;
+            public const int touchid = 2130837552;
             
             // aapt resource value: 0x7F020031
-            public const int twitter = 2130837553;
+            public const int tutorials = 2130837553;
             
             // aapt resource value: 0x7F020032
-            public const int user = 2130837554;
+            public const int twitter = 2130837554;
             
             // aapt resource value: 0x7F020033
-            public const int userselected = 2130837555;
+            public const int user = 2130837555;
+            
+            // aapt resource value: 0x7F020034
+            public const int userselected = 2130837556;
             
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -667,6 +667,13 @@ namespace Operator.Website.NativeApp.ViewModels
                 {
                     try
                     {
+                        var livescore = ConfigHelper.Static.Config.MenuLivescore;
+                        var param = new BasePageParamObject
+                        {
+                            Title = LanguageHelper.GetString("Livescore"),
+                            Url = ConfigData.BaseWebUrl + livescore.Url,
+                        };
+                        SystemResources.GoTo(livescore.Page, param);
                     }
                     catch (Exception ex)
                     {

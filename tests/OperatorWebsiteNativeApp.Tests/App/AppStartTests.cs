@@ -27,7 +27,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
 
             Assert.IsType<ConfirmTrakingPage>(start.FirstPage);
             var navBar = await app.Ui(() => ViewDriver.Main.NavBarItems.Select(i => i.Text).ToList());
-            Assert.Equal(new[] { "Home", "Sport", "Live", "My bets", "Profile", "More" }, navBar);
+            Assert.Equal(new[] { "Home", "Sport", "Live", "My bets", "Promo", "Profile", "More" }, navBar);
             Assert.NotEmpty(await app.Device.RunOnUiThread(LocalData.GetCountries));
             // The geo-blocking service allows this machine, so no blocking alert is up.
             Assert.Equal(0, start.Popups);

@@ -49,6 +49,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 (menuItem("ContactUs"), "", app.BaseUrl + "/solmedex/contact-us"),
                 (menuItem("Rules"), LanguageHelper.GetString("Rules"), app.BaseUrl + "/solmedex/rules"),
                 (menuItem("Statistics"), LanguageHelper.GetString("Statistics"), "https://s5.sir.sportradar.com/renvavex/en"),
+                (menuItem("Livescore"), LanguageHelper.GetString("Livescore"), app.BaseUrl + "/solmedex/livescore"),
                 (footerTerm(), LanguageHelper.GetString("FooterLearnPoker"), FooterBase + "/solmedex/poker/learn"),
                 (() => ViewDriver.Find<Grid>(footer, g => g.BindingContext is Operator.Website.NativeApp.Resources.CustomObjects.Contactinfo), LanguageHelper.GetString("ContactUs"), FooterBase + "/solmedex/contact-us"),
                 (() => ViewDriver.Find<Grid>(footer, g => g.BindingContext is Operator.Website.NativeApp.Resources.CustomObjects.LegalImage), null, FooterBase + "/solmedex/legal"),
@@ -113,6 +114,12 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await app.Ui(() => ViewDriver.Tap(ViewDriver.Find<CustomMenuArrowItem>(more, i => i.Text == LanguageHelper.GetString("Favorites"))));
             await app.WaitFor(() => ViewDriver.Main.SportsBookIsVisible, "the sportsbook");
             await app.WaitFor(() => ViewDriver.Scripts(web).Contains("window.postMessage({action: 'openPage',payload: {uri: '/home/shortlist'}})"), "the favourites");
+
+            // Promo selects the nav bar's promotions item, whose page the sportsbook opens.
+            more = await OpenMore();
+            await app.Ui(() => ViewDriver.Tap(ViewDriver.Find<CustomMenuArrowItem>(more, i => i.Text == LanguageHelper.GetString("Promo"))));
+            await app.WaitFor(() => ViewDriver.Main.SportsBookIsVisible && ViewDriver.NavBarItem(NavBarItemTypeEnum.Promos).IsSelected, "the promotions item");
+            await app.WaitFor(() => ViewDriver.Scripts(web).Contains("window.postMessage({action: 'openPage',payload: {route: 'OPEN_PROMOS'}})"), "the promotions");
 
             // A footer link marked for the sportsbook goes there instead of a web page.
             more = await OpenMore();
