@@ -7,6 +7,7 @@ using Operator.Website.NativeApp.Resources.Classes;
 using Operator.Website.NativeApp.Resources.Controls;
 using Operator.Website.NativeApp.Resources.CustomObjects;
 using Operator.Website.NativeApp.Resources.Helpers;
+using Operator.Website.NativeApp.ViewModels.Authorization;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.ViewModels.Profile;
 using Operator.Website.NativeApp.Views.Common;
@@ -143,6 +144,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     (refusal.KycPageType, refusal.Result, refusal.StatusCode));
                 Assert.IsType<OtpAuthorizationPage>(await app.Ui(() => Shell.Current.CurrentPage));
                 Steps.Account(app, "alice", a => Assert.Null(a.BirthDate));
+                await Steps.Tap<PersonalDetailsPage>(app, () => ((OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext).NavigateBackCommand);
             }
             finally
             {
@@ -258,7 +260,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         }
 
         [Fact]
-        public async Task MobileIsVerifiedWithTheCodeSentAndNotWithAWrongOne()
+        public async Task MobileIsVerifiedWithTheRightCodeAfterAWrongOne()
         {
             await app.SignIn("alice", "Alice#2024");
             Steps.Account(app, "alice", a => a.TelVerified = false);
@@ -272,11 +274,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Steps.SubmitOtp(app, "000000");
                 await app.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() is MessageBoxPage alert && alert.ErrorList?.Count > 0, "the code error");
                 Steps.Account(app, "alice", a => Assert.False(a.TelVerified));
-                await ViewDriver.Home(app);
 
-                information = await OpenPersonalInformation();
-                await Task.Delay(600);
-                await app.Ui(() => information.MobileVerifyCommand.Execute(null));
+                // The right code on the same page verifies the number.
+                await app.Ui(() => PopupNavigation.Instance.PopAllAsync(false));
                 await Steps.SubmitCodeSent(app, "alice");
                 await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the code page closed");
                 Steps.Account(app, "alice", a => Assert.True(a.TelVerified));
