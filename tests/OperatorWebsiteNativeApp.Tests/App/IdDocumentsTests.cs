@@ -8,6 +8,7 @@ using Operator.Website.NativeApp.ViewModels.Authorization;
 using Operator.Website.NativeApp.ViewModels.Common;
 using Operator.Website.NativeApp.Views.Common;
 using Rg.Plugins.Popup.Services;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -170,16 +171,14 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await app.Ui(() => otp.ResendCodeCommand.Execute(null));
                 for (var i = 0; i < 100 && app.Server(s => s.Outbox.Count) == sent; i++)
                     await Task.Delay(100);
-                foreach (var code in new[] { "0000", await app.LastCode("alice") })
+                Func<string, Task> submit = code => app.Ui(() =>
                 {
-                    await app.Ui(() =>
-                    {
-                        otp.TempText = code;
-                        otp.SubmitCommand.Execute(null);
-                    });
-                    if (code == "0000")
-                        await app.WaitFor(() => otp.Items.All(i => !i.IsValid) && app.Server(s => s.FindById(alice).Documents.Count) == 2, "the code refused");
-                }
+                    otp.TempText = code;
+                    otp.SubmitCommand.Execute(null);
+                });
+                await submit("0000");
+                await app.WaitFor(() => otp.Items.All(i => !i.IsValid) && app.Server(s => s.FindById(alice).Documents.Count) == 2, "the code refused");
+                await submit(await app.LastCode("alice"));
                 await app.WaitFor(() => KycSteps.TopPage() == page && documents.Documents.Count == 3, "the list with the new document");
                 Assert.Equal("DL-552", app.Server(s => s.FindById(alice).Documents.Last().DocumentNumber));
             }

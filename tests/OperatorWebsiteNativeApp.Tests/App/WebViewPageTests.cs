@@ -1,4 +1,3 @@
-using CoreApi;
 using Operator.Website.NativeApp;
 using Operator.Website.NativeApp.Pages.Authorization;
 using Operator.Website.NativeApp.Pages.Common;
@@ -60,10 +59,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Task.Delay(600);
                 await ViewDriver.PostFromPage(app, web, "{\"action\":\"VerifyPhone\",\"data\":{\"Telephone\":\"" + tel + "\"}}");
                 await app.WaitFor(() => Shell.Current.CurrentPage is OtpAuthorizationPage, "the code dialog");
-                var state = (CoreApiState)app.Server.Services.GetService(typeof(CoreApiState));
-                string code;
-                lock (state.Sync)
-                    code = state.Outbox.Last(m => m.Destination == tel).Code;
+                var code = app.Server(s => s.Outbox.Last(m => m.Destination == tel).Code);
                 await Steps.SubmitOtp(app, code);
                 await app.WaitFor(() => ViewDriver.Scripts(web).Contains("window.postMessage({action:'ConfirmedOTP',data:{ Code:'" + code + "'}})"), "the code in the page");
                 await app.WaitFor(() => Shell.Current.CurrentPage == page, "the code dialog to close");
