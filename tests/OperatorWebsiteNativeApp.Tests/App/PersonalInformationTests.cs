@@ -124,7 +124,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
         }
 
         [Fact]
-        public async Task AWrongCodeLeavesTheBirthDateUnsaved()
+        public async Task AWrongBirthDateCodeIsRefusedAndTheRightOneOnTheSamePageSavesIt()
         {
             await app.SignIn("alice", "Alice#2024");
             EmptyPersonalDetails();
@@ -144,7 +144,11 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     (refusal.KycPageType, refusal.Result, refusal.StatusCode));
                 Assert.IsType<OtpAuthorizationPage>(await app.Ui(() => Shell.Current.CurrentPage));
                 Steps.Account(app, "alice", a => Assert.Null(a.BirthDate));
-                await Steps.Tap<PersonalDetailsPage>(app, () => ((OtpAuthorizationViewModel)Shell.Current.CurrentPage.BindingContext).NavigateBackCommand);
+
+                // The right code on the same page saves it and closes the code page.
+                await Steps.SubmitCodeSent(app, "alice");
+                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalDetailsPage, "the personal details page");
+                Steps.Account(app, "alice", a => Assert.Equal(new DateTime(1990, 4, 12), a.BirthDate));
             }
             finally
             {

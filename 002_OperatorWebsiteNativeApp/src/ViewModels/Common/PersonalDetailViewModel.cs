@@ -247,6 +247,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
         private StatusCode? MainStatusCode;
         private bool MainResult = true;
+        private bool BirthDateRefused;
         public PersonalDetailViewModel()
         {
             Init();
@@ -404,6 +405,9 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                 // code skips the request but still reports the result gathered so far.
                 if (code != string.Empty)
                 {
+                    // A refused code leaves the code page open, and the next code is judged as a
+                    // first one would be: only a failure of the save's other requests stays.
+                    if (BirthDateRefused) MainResult = true;
                     SetDateOfBirthRequest request = new SetDateOfBirthRequest()
                     {
                         UserId = await Secure.GetUserId(),
@@ -414,12 +418,14 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                     if (result.StatusCode == StatusCode.Success)
                         SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
                     // Only the first failure is kept: once MainResult is false, later calls
-                    // neither clear it nor overwrite MainStatusCode. The same rule holds in
-                    // SaveCommand, so the reported status is the earliest failing call.
+                    // neither clear it (but for a refused code, above) nor overwrite
+                    // MainStatusCode. The same rule holds in SaveCommand, so the reported status
+                    // is the earliest failing call.
                     if (MainResult)
                     {
                         MainResult = result.StatusCode == StatusCode.Success ? true : false;
                         MainStatusCode = result.StatusCode;
+                        BirthDateRefused = !MainResult;
                     }
                 }
                 SendResultResponse();
@@ -462,6 +468,7 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                 // Reset for each save. MainResult starts true and only a non-success status turns
                 // it false.
                 MainResult = true;
+                BirthDateRefused = false;
 
                 try
                 {
