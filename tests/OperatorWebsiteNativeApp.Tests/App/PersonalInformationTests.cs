@@ -107,9 +107,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Task.Delay(600);
                 await app.Ui(() => details.SaveCommand.Execute(null));
                 await Steps.SubmitCodeSent(app, "alice");
-                // Saved, the page goes back once: from the code page to the details.
-                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalDetailsPage, "the personal details page");
-                var information = await Steps.Tap<PersonalInformationPage>(app, () => ((PersonalDetailsViewModel)Shell.Current.CurrentPage.BindingContext).NavigateBackCommand);
+                // Saved, the code page and then the details close.
+                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the personal information page");
+                var information = await app.Ui(() => Shell.Current.CurrentPage);
                 var again = await Steps.Tap<PersonalDetailsPage>(app, () => ((PersonalInformationViewModel)information.BindingContext).PersonalDetailsCommand);
                 var saved = await app.Ui(() => (PersonalDetailViewModel)again.FindByName<PersonalDetailView>("PersonalDetailViewControl").BindingContext);
                 await app.WaitFor(() => saved.PlaceOfBirth != null, "the saved details");
@@ -145,9 +145,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 Assert.IsType<OtpAuthorizationPage>(await app.Ui(() => Shell.Current.CurrentPage));
                 Steps.Account(app, "alice", a => Assert.Null(a.BirthDate));
 
-                // The right code on the same page saves it and closes the code page.
+                // The right code on the same page saves it and closes the code page and the details.
                 await Steps.SubmitCodeSent(app, "alice");
-                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalDetailsPage, "the personal details page");
+                await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the personal information page");
                 Steps.Account(app, "alice", a => Assert.Equal(new DateTime(1990, 4, 12), a.BirthDate));
             }
             finally

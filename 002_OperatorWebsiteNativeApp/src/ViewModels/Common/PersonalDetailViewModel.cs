@@ -416,7 +416,11 @@ namespace Operator.Website.NativeApp.ViewModels.Common
                     };
                     SetDateOfBirthResponse result = (SetDateOfBirthResponse)await CoreClientHelper.Execute(CoreClientEnum.SetDateOfBirth, request);
                     if (result.StatusCode == StatusCode.Success)
+                    {
                         SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
+                        // The code was taken: its page closes before the result is sent.
+                        if (code != null) await SystemResources.Otp.CloseOtp();
+                    }
                     // Only the first failure is kept: once MainResult is false, later calls
                     // neither clear it (but for a refused code, above) nor overwrite
                     // MainStatusCode. The same rule holds in SaveCommand, so the reported status
