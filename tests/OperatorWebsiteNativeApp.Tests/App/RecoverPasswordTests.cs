@@ -92,7 +92,7 @@ namespace OperatorWebsiteNativeApp.Tests.App
             try
             {
                 await app.Ui(() =>
-            {
+                {
                     recovery.MobileTappedCommand.Execute(null);
                     recovery.NextCommand.Execute(null);
                     recovery.LastFourDigit = "1111";
