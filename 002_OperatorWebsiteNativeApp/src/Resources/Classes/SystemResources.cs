@@ -492,9 +492,10 @@ namespace Operator.Website.NativeApp.Resources.Classes
                     BaseViewModel viewModel = (BaseViewModel)page.BindingContext;
                     viewModel.RaiseOnDisappearing();
                 }
-                // The page is removed before navigating, so a failed GoToAsync still leaves it out
-                // of the list.
-                Resources.NavigationPages.Remove(page); //remove current page from list
+                // The last tracked page is removed before navigating, so a failed GoToAsync still
+                // leaves it out of the list.
+                if (Resources.NavigationPages.Count > 0)
+                    Resources.NavigationPages.RemoveAt(Resources.NavigationPages.Count - 1); //remove previous page from list
                 if (string.IsNullOrEmpty(url))
                     await Shell.Current.GoToAsync("..");
                 else
