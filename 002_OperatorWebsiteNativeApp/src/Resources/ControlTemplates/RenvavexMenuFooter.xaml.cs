@@ -37,7 +37,8 @@ namespace Operator.Website.NativeApp.Resources.ControlTemplates
                     // Tile width: the screen width minus the 16 + 16 side margins of the social
                     // row, minus one 8-unit gap between each pair of tiles, shared equally. For
                     // example, 360 wide with 4 tiles gives (328 - 24) / 4 = 76.
-                    this.SocialItemWidth = ((Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.DeviceWidth - 32) - ((itemCount - 1) * 8)) / (itemCount);
+                    if (itemCount > 0)
+                        this.SocialItemWidth = ((Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.DeviceWidth - 32) - ((itemCount - 1) * 8)) / (itemCount);
                 }
             };
         }
