@@ -26,17 +26,27 @@ namespace Operator.Website.NativeApp.Resources.Controls
                     Opacity = IsEnabled ? 1 : 0.5;
                 }
             };
-            //BiometricAuthentication de ayarlar deiştiğindeki event
-            Settings.OnSettingsChanged += (name) =>
+        }
+
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            Settings.OnSettingsChanged -= SettingsChanged;
+            if (Parent != null)
             {
-                // The handler on the static event is never removed, so it keeps each control
-                // instance reachable.
-                if (name == nameof(Settings.BiometricAuthentication))
-                {
-                    SetBiometrics();
-                }
-            };
-            SetBiometrics();
+                Settings.OnSettingsChanged += SettingsChanged;
+                SetBiometrics();
+            }
+        }
+
+        //BiometricAuthentication de ayarlar deiştiğindeki event
+        private void SettingsChanged(string name)
+        {
+            // The handler on the static event is only held while the control has a parent.
+            if (name == nameof(Settings.BiometricAuthentication))
+            {
+                SetBiometrics();
+            }
         }
 
         public Command Command
