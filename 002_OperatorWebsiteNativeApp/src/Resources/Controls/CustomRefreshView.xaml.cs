@@ -17,7 +17,7 @@ namespace Operator.Website.NativeApp.Resources.Controls
             BindableProperty.Create(nameof(IndicatorView),
                 typeof(View),
                 typeof(CustomRefreshView),
-                new IndicatorView()
+                defaultValueCreator: bindable => new IndicatorView()
                 {
                     SelectedIndicatorColor = Color.Red
                 });
