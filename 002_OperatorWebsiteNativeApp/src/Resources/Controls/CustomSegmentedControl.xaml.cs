@@ -79,6 +79,16 @@ namespace Operator.Website.NativeApp.Resources.Controls
             }
         }
 
+        bool _settingsSubscribed;
+
+        void SettingsChanged(string name)
+        {
+            if (name == nameof(Settings.CurrentLanguage))
+            {
+                Text = LanguageHelper.GetString(TextKey);
+            }
+        }
+
         object _item;
         public object Item
         {
@@ -128,13 +138,23 @@ namespace Operator.Website.NativeApp.Resources.Controls
                         Text = LanguageHelper.GetString(TextKey);
                 };
 
-                // Re-translates when the language setting changes. This static event subscription
-                // keeps the item reachable for as long as Settings holds the handler.
-                Settings.OnSettingsChanged += (name) =>
+                // Re-translates when the language setting changes. The static event subscription
+                // is held only while the label is placed in a layout.
+                Label.PropertyChanged += (q, w) =>
                 {
-                    if (name == nameof(Settings.CurrentLanguage))
+                    if (w.PropertyName != nameof(Element.Parent) || !(q is Element element))
+                        return;
+                    if (element.Parent != null && !_settingsSubscribed)
                     {
-                        Text = LanguageHelper.GetString(TextKey);
+                        Settings.OnSettingsChanged += SettingsChanged;
+                        _settingsSubscribed = true;
+                        if (TextKey != null)
+                            Text = LanguageHelper.GetString(TextKey);
+                    }
+                    else if (element.Parent == null && _settingsSubscribed)
+                    {
+                        Settings.OnSettingsChanged -= SettingsChanged;
+                        _settingsSubscribed = false;
                     }
                 };
             }
