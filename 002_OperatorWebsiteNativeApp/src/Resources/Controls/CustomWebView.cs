@@ -80,16 +80,12 @@ namespace Operator.Website.NativeApp.Resources.Controls
                 // Matches word tokens whose first character is not a digit, so words get quoted
                 // below while numbers stay bare JSON numbers.
                 Regex objAlphaRegex = new Regex(@"\w(?<!\d)[\w'-]*");
-                var matches = objAlphaRegex.Matches(message);
                 // Turns the page's key=value; text into JSON syntax before quoting. For example,
                 // "{ type=open; id=5 }" becomes "{ type:open, id:5 }".
                 var serializeddata = message.Replace(" (", "").Replace(" )", "").Replace(";", ",").Replace("=", ":").Trim();
-                foreach (var item in matches)
-                {
-                    // Wraps every occurrence of each token in quotes, so the example ends as
-                    // {"type":"open","id":5}.
-                    serializeddata = serializeddata.Replace(item.ToString(), string.Format("\"{0}\"", item));
-                }
+                // Wraps every token in quotes exactly once, so the example ends as
+                // {"type":"open","id":5}.
+                serializeddata = objAlphaRegex.Replace(serializeddata, "\"$0\"");
                 var obj = JsonConvert.DeserializeObject<WebPostMessageObject>(serializeddata.ToString());
                 // With no command bound, the parsed message is dropped.
                 ActionFromWebCommand?.Execute(obj);
