@@ -81,8 +81,9 @@ public partial class PhoneNumberEntryControl : Grid
         try
         {
             // The subscription is made before navigating so the list page's selection is caught;
-            // the handler removes itself after one message, so repeated taps do not stack
-            // handlers.
+            // any earlier subscription is removed first and the handler removes itself after one
+            // message, so repeated taps do not stack handlers.
+            MessagingCenter.Unsubscribe<MessagingCenterEventArgs.CountrySelected>(this, MessagingCenterProperty.CountrySelected);
             MessagingCenter.Subscribe<MessagingCenterEventArgs.CountrySelected>(this, MessagingCenterProperty.CountrySelected,
                 async (result) =>
                 {
