@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Operator.Website.NativeApp.Resources.Classes;
 using Xamarin.Forms;
 namespace Operator.Website.NativeApp.Resources.Controls
@@ -11,23 +12,31 @@ namespace Operator.Website.NativeApp.Resources.Controls
             {
                 // Subscribes to the shared resources so the strip follows later inset changes;
                 // SafeAreaPosition is read when each change arrives, not when subscribing.
-                Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.PropertyChanged += (q, w) =>
+                var weakSelf = new WeakReference<SafeAreaControl>(this);
+                PropertyChangedEventHandler handler = null;
+                handler = (q, w) =>
                 {
+                    if (!weakSelf.TryGetTarget(out var self))
+                    {
+                        Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.PropertyChanged -= handler;
+                        return;
+                    }
                     // The property names are matched as plain strings, so they must stay identical
                     // to the names raised by the shared resources.
                     if (w.PropertyName == "SafeAreaTopHeight")
                     {
-                        if (SafeAreaPosition == SafeAreaPositionEnum.Top)
-                            HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
+                        if (self.SafeAreaPosition == SafeAreaPositionEnum.Top)
+                            self.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
                     }
                     if (w.PropertyName == "SafeAreaBottomHeight")
                     {
-                        if (SafeAreaPosition == SafeAreaPositionEnum.Bottom)
+                        if (self.SafeAreaPosition == SafeAreaPositionEnum.Bottom)
                         {
-                            HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
+                            self.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
                         }
                     }
                 };
+                Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.PropertyChanged += handler;
                 // Sets the starting height from the values already present, since the handler only
                 // runs on a later change.
                 if (SafeAreaPosition == SafeAreaPositionEnum.Top)
@@ -48,7 +57,14 @@ namespace Operator.Website.NativeApp.Resources.Controls
 
         public static readonly BindableProperty SafeAreaPositionProperty =
             BindableProperty.Create("SafeAreaPosition", typeof(SafeAreaPositionEnum), typeof(SafeAreaControl), null,
-                BindingMode.OneWay);
+                BindingMode.OneWay, propertyChanged: (b, o, n) =>
+                {
+                    var control = (SafeAreaControl)b;
+                    if ((SafeAreaPositionEnum)n == SafeAreaPositionEnum.Top)
+                        control.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
+                    else if ((SafeAreaPositionEnum)n == SafeAreaPositionEnum.Bottom)
+                        control.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
+                });
         public SafeAreaPositionEnum SafeAreaPosition
         {
             get { return (SafeAreaPositionEnum)GetValue(SafeAreaPositionProperty); }
