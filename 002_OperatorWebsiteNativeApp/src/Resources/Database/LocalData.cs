@@ -327,7 +327,7 @@ namespace Operator.Website.NativeApp.Resources.Database
                         Resources.IsRequiredDocumentTypesChnaged = true;
                     }
                 }
-                var delete = requiredDocumentTypes.Where(s => !list.Contains(s.DocType));
+                var delete = requiredDocumentTypes.Where(s => !list.Any(o => o?.ToString().Replace("[", "").Replace("]", "").Replace("\n", "").Replace(" ", "").Trim() == s.DocType));
                 foreach (var item in delete)
                 {
                     await DatabaseHelper<RequiredDocumentTypeItem>.Database.DeleteAsync(item);
@@ -415,10 +415,10 @@ namespace Operator.Website.NativeApp.Resources.Database
                 var webViewLocations = await GetWebViewLocations();
                 foreach (var item in list)
                 {
-                    // The parse result is not checked. A key that is not an enum name leaves
-                    // enuObj null, the casts below then throw, and catch skips the remaining
-                    // entries.
+                    // A key that is not an enum name is skipped.
                     var webViewType = Enum.TryParse(typeof(WebViewLocationEnum), item.Key, out var enuObj);
+                    if (!webViewType)
+                        continue;
                     var url = item.Value;
                     var exist = webViewLocations.FirstOrDefault(s => s.WebViewLocationType == (WebViewLocationEnum)enuObj);
                     if (exist == null)
