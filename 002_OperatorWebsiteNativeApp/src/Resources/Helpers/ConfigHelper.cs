@@ -49,7 +49,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                                            Error = (object sender, Newtonsoft.Json.Serialization.ErrorEventArgs error) => error.ErrorContext.Handled = true
                                        });
                     // Throws when the JSON yields null; that is caught and logged below.
-                    Static.Config.ConfigType = type;
+                    Static._config.ConfigType = type;
                 }
             }
             catch (Exception ex)
