@@ -170,13 +170,12 @@ namespace Operator.Website.NativeApp.Resources.Helpers
 
                 var otpCode = await CoreClientHelper.Execute(CoreClientEnum.GetActionOtp, actionOtpRequest);
 
-                // A missing phone number means no code can be sent, so the caller gets false and
-                // the page is closed.
+                // A missing phone number means no code can be sent, so the caller gets false.
                 if (((CoreClientResponse)otpCode).StatusCode == StatusCode.ParameterUserPortalTelMissing)
                 {
                     await AlertHelper.ShowAlertAsync("Unable to send OTP tel is missing", AlertTypeEnum.Error, "Ok");
                     result.TrySetResult(false);
-                    await CloseOtp();
+                    MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
                 }
                 else if (((CoreClientResponse)otpCode).StatusCode == StatusCode.ParameterUserPortalOtpRequired)
                 {
@@ -195,7 +194,7 @@ namespace Operator.Website.NativeApp.Resources.Helpers
                 {
                     // Any other status also yields false; no passcode page is shown.
                     result.TrySetResult(false);
-                    await CloseOtp();
+                    MessagingCenter.Unsubscribe<OtpResult>(this, MessagingCenterProperty.OtpResult);
                 }
             }
             catch (Exception e)
