@@ -236,23 +236,27 @@ namespace Operator.Website.NativeApp.ViewModels
                 // compared with this class's member names through nameof, so renaming
                 // IsAuthorized, CurrentBalance, KeyboardIsVisible or HasInternet here stops the
                 // change from being passed on.
+                var weakSelf = new WeakReference<BaseViewModel>(this);
                 SystemResources.Resources.PropertyChanged += (q, w) =>
                 {
+                    BaseViewModel self;
+                    if (!weakSelf.TryGetTarget(out self))
+                        return;
                     if (w.PropertyName == nameof(IsAuthorized))
                     {
-                        OnPropertyChanged(nameof(IsAuthorized));
+                        self.OnPropertyChanged(nameof(IsAuthorized));
                     }
                     else if (w.PropertyName == nameof(CurrentBalance))
                     {
-                        OnPropertyChanged(nameof(CurrentBalance));
+                        self.OnPropertyChanged(nameof(CurrentBalance));
                     }
                     else if (w.PropertyName == nameof(KeyboardIsVisible))
                     {
-                        OnPropertyChanged(nameof(KeyboardIsVisible));
+                        self.OnPropertyChanged(nameof(KeyboardIsVisible));
                     }
                     else if (w.PropertyName == nameof(HasInternet))
                     {
-                        OnPropertyChanged(nameof(HasInternet));
+                        self.OnPropertyChanged(nameof(HasInternet));
                     }
                 };
 
@@ -260,8 +264,9 @@ namespace Operator.Website.NativeApp.ViewModels
                 // the balance again under the new language.
                 Settings.OnSettingsChanged += (string propertyName) =>
                 {
-                    if (propertyName == nameof(Settings.CurrentLanguage))
-                        OnPropertyChanged(nameof(CurrentBalance));
+                    BaseViewModel self;
+                    if (propertyName == nameof(Settings.CurrentLanguage) && weakSelf.TryGetTarget(out self))
+                        self.OnPropertyChanged(nameof(CurrentBalance));
                 };
 
                 // If anything above throws, the error is logged and the view model is still built,
