@@ -248,7 +248,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         { 
              // Headers are skipped because their state follows from the members, so a change to a
              // header alone never counts.
-             return OriginData.Any(s => Notifications.Any(a => a.Id == s.Id && a.IsChecked != s.IsChecked && a.IsGroupItem == false));
+             return OriginData != null && OriginData.Any(s => Notifications.Any(a => a.Id == s.Id && a.IsChecked != s.IsChecked && a.IsGroupItem == false));
         }
 
         private async void BackCommand()
@@ -282,6 +282,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                 {
                     // The handler is attached before the OTP screen opens so that the returned
                     // code reaches SaveAndExit.
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                     SystemResources.Otp.OtpResultEvent += OtpResultEvent;
                     SystemResources.Otp.OpenOtp(new OtpRequestObject());
                 }
