@@ -187,16 +187,17 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                 }
 
                 // Nothing cached for this tab: fetch its limits for the current user.
+                LimitType requestedType = (LimitType)SelectedTab.Item;
                 GetFinancialLimitsRequest request = new GetFinancialLimitsRequest
                 {
                     UserId = await Secure.GetUserId(),
-                    LimitType = (LimitType)SelectedTab.Item,
+                    LimitType = requestedType,
                 };
 
                 GetFinancialLimitsResponse limits = (GetFinancialLimitsResponse)await CoreClientHelper.Execute(CoreClientEnum.GetFinancialLimits, request);
                 if (limits.StatusCode == StatusCode.Success)
                 {
-                    FinancialLimits.CurrentLimits = new FinancialLimitSubObject
+                    FinancialLimitSubObject fetched = new FinancialLimitSubObject
                     {
                         CurrentLimits = limits.FinancialLimits?.ToObservable(),
                         PendingLimits = limits.FinancialLimits?.Where(s => s.PendingLimitActivationDate.HasValue)?.ToObservable(),
@@ -205,25 +206,29 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                     // Empty lists are set to null so that the emptiness check below, and later
                     // cache hits, need only test for null. For example, a response with zero
                     // limits leaves both lists null and IsLimitsEmpty true.
-                    if (FinancialLimits.CurrentLimits.CurrentLimits?.Count == 0) FinancialLimits.CurrentLimits.CurrentLimits = null;
-                    if (FinancialLimits.CurrentLimits.PendingLimits?.Count == 0) FinancialLimits.CurrentLimits.PendingLimits = null;
+                    if (fetched.CurrentLimits?.Count == 0) fetched.CurrentLimits = null;
+                    if (fetched.PendingLimits?.Count == 0) fetched.PendingLimits = null;
 
                     // Store the result under the tab it was fetched for so the next visit to that
                     // tab uses the cache.
-                    switch ((LimitType)SelectedTab.Item)
+                    switch (requestedType)
                     {
                         case LimitType.Deposit:
-                            FinancialLimits.DepositLimits = FinancialLimits.CurrentLimits;
+                            FinancialLimits.DepositLimits = fetched;
                             break;
                         case LimitType.Wager:
-                            FinancialLimits.WagerLimits = FinancialLimits.CurrentLimits;
+                            FinancialLimits.WagerLimits = fetched;
                             break;
                         case LimitType.Loss:
-                            FinancialLimits.LossLimits = FinancialLimits.CurrentLimits;
+                            FinancialLimits.LossLimits = fetched;
                             break;
                     }
 
-                    IsLimitsEmpty = FinancialLimits.CurrentLimits?.CurrentLimits == null && FinancialLimits.CurrentLimits?.PendingLimits == null;
+                    if ((LimitType)SelectedTab.Item == requestedType)
+                    {
+                        FinancialLimits.CurrentLimits = fetched;
+                        IsLimitsEmpty = FinancialLimits.CurrentLimits?.CurrentLimits == null && FinancialLimits.CurrentLimits?.PendingLimits == null;
+                    }
                 }
             }
             catch (Exception ex)
