@@ -42,12 +42,17 @@ namespace Operator.Website.NativeApp.ViewModels.Trakings
                             return;
 
                         var status = await tracking.CheckStatusAsync();
-                        // When permission is already granted, the allowed flag is left unchanged
-                        // and the page stays open.
+                        // When permission is already granted, the allowed flag is set and the
+                        // page is closed without prompting.
                         if (status != Xamarin.Essentials.PermissionStatus.Granted)
                         {
                             var result = await tracking.RequestPermissionAsync();
                             Settings.IsTrackingAllowed = result == Xamarin.Essentials.PermissionStatus.Granted;
+                            await SystemResources.GoBack();
+                        }
+                        else
+                        {
+                            Settings.IsTrackingAllowed = true;
                             await SystemResources.GoBack();
                         }
                     }
