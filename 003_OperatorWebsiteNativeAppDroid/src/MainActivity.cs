@@ -12,6 +12,7 @@ using Com.Adjust.Sdk;
 using Com.Salesforce.Marketingcloud.Notifications;
 using Operator.Website.NativeApp.Resources.Classes;
 using Plugin.FirebasePushNotification;
+using Plugin.FirebasePushNotification.Abstractions;
 using Com.Salesforce.Marketingcloud;
 using Java.Lang;
 using Operator.Website.NativeApp.Resources.Helpers;
@@ -147,10 +148,7 @@ namespace Operator.Website.NativeApp.Droid
 
                 // Firebase can rotate the token at any time; each new one is passed on to
                 // Marketing Cloud and saved.
-                CrossFirebasePushNotification.Current.OnTokenRefresh += (s, p) =>
-                {
-                    SetToken(p.Token);
-                };
+                CrossFirebasePushNotification.Current.OnTokenRefresh += OnPushTokenRefresh;
 
 
                 CrossFirebasePushNotification.Current.OnNotificationReceived += (q, w) =>
@@ -340,6 +338,17 @@ namespace Operator.Website.NativeApp.Droid
         {
             base.OnPause();
             Adjust.OnPause();
+        }
+
+        private void OnPushTokenRefresh(object s, FirebasePushNotificationTokenEventArgs p)
+        {
+            SetToken(p.Token);
+        }
+
+        protected override void OnDestroy()
+        {
+            CrossFirebasePushNotification.Current.OnTokenRefresh -= OnPushTokenRefresh;
+            base.OnDestroy();
         }
 
         //Adjust code below
