@@ -75,16 +75,24 @@ namespace Operator.Website.NativeApp.Resources.Controls
         {
             try
             {
-                // The handler is attached to a static event and never detached, so the settings
-                // event keeps every instance reachable.
-                Settings.OnSettingsChanged += (propertyName) =>
+                // The handler on the static settings event holds the image weakly and detaches
+                // itself once the image is gone.
+                var weakSelf = new WeakReference<CustomImage>(this);
+                Action<string> handler = null;
+                handler = (propertyName) =>
                 {
+                    if (!weakSelf.TryGetTarget(out var self))
+                    {
+                        Settings.OnSettingsChanged -= handler;
+                        return;
+                    }
                     if (propertyName == nameof(Settings.SelectedTheme))
                     {
-                        SetImageColorByTheme();
-                        SetImageColorBySelection();
+                        self.SetImageColorByTheme();
+                        self.SetImageColorBySelection();
                     }
                 };
+                Settings.OnSettingsChanged += handler;
 
                 PropertyChanged += (q, w) =>
                 {
