@@ -32,8 +32,8 @@ namespace Operator.Website.NativeApp.ViewModels.Trakings
                 {
                     Settings.IsTrackingModalShowed = true;
                     
-                    bool isAndroid = Device.RuntimePlatform == Xamarin.Essentials.DevicePlatform.iOS.ToString();
-                    if (isAndroid)
+                    bool isIos = Device.RuntimePlatform == Xamarin.Essentials.DevicePlatform.iOS.ToString();
+                    if (isIos)
                     {
                         // Without a registered service the flow stops and neither sets the allowed
                         // flag nor navigates back.
