@@ -44,7 +44,7 @@ namespace Operator.Website.NativeApp.ThemeResources {
             try {
                 // Zero means no saved choice, so the system's requested theme is stored and used
                 // from then on.
-                if (Settings.SelectedTheme == 0) {
+                if (Settings.SelectedTheme == (int)OSAppTheme.Unspecified) {
                     Settings.SelectedTheme = (int)Xamarin.Forms.Application.Current.RequestedTheme;
                 }
 

@@ -167,9 +167,9 @@ namespace Operator.Website.NativeApp.Resources.Controls
                 if (this.ColorForDarkMode == Color.Transparent || this.ColorForLightMode == Color.Transparent)
                     return;
 
-                // Theme value 2 selects the dark colour; every other value falls back to the light
+                // The dark theme selects the dark colour; every other value falls back to the light
                 // colour.
-                var color = Settings.SelectedTheme == 2 ? ColorForDarkMode : ColorForLightMode;
+                var color = Settings.SelectedTheme == (int)OSAppTheme.Dark ? ColorForDarkMode : ColorForLightMode;
                 
                 IconTintColorEffect.SetTintColor(this, color);
             }
