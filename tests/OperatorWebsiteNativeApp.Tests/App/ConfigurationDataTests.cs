@@ -70,10 +70,14 @@ namespace OperatorWebsiteNativeApp.Tests.App
                     s.Configuration["ListOfCountries"].First(c => (string)c["Alpha2Code"] == "MT")["Name"] = "Republic of Malta";
                     s.Configuration["DocumentTypes"].First(t => (string)t["Key"] == "DriverLicense")["Visible"] = false;
                     ((JObject)s.Configuration["SportsBook"]).Remove("Promotions");
+                    // A location this app does not know comes first; the known ones still sync.
+                    ((JObject)s.Configuration["WebViewLocations"]).AddFirst(new JProperty("Casino", "/solmedex/casino"));
+                    s.Configuration["WebViewLocations"]["Register"] = "/solmedex/join";
                 });
                 await Sync(async () => (await LocalData.GetSportsBook()).Count == original["SportsBook"].Count() - 1
                     && (await LocalData.GetCountries()).Any(c => c.Name == "Republic of Malta")
-                    && !(await LocalData.GetDocumentTypes()).Single(t => t.Key == "DriverLicense").Visible);
+                    && !(await LocalData.GetDocumentTypes()).Single(t => t.Key == "DriverLicense").Visible
+                    && (await LocalData.GetWebViewLocations()).Single(l => l.WebViewLocationType == WebViewLocationEnum.Register).Url == "/solmedex/join");
             }
             finally
             {
@@ -84,7 +88,8 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 });
                 await Sync(async () => (await LocalData.GetSportsBook()).Count == original["SportsBook"].Count()
                     && (await LocalData.GetCountries()).Any(c => c.Name == "Malta")
-                    && (await LocalData.GetDocumentTypes()).Single(t => t.Key == "DriverLicense").Visible);
+                    && (await LocalData.GetDocumentTypes()).Single(t => t.Key == "DriverLicense").Visible
+                    && (await LocalData.GetWebViewLocations()).Single(l => l.WebViewLocationType == WebViewLocationEnum.Register).Url == (string)original["WebViewLocations"]["Register"]);
             }
         }
 
