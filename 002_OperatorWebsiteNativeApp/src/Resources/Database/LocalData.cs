@@ -314,12 +314,11 @@ namespace Operator.Website.NativeApp.Resources.Database
                 if (list is null || list.Count == 0)
                     return;
                 var requiredDocumentTypes = await GetRequiredDocumentTypes();
-                foreach (var item in list)
+                // Strips brackets, newlines and spaces from each value's text. For example, a
+                // value printing as "[ A ]" becomes "A".
+                var texts = list.Select(item => item?.ToString().Replace("[", "").Replace("]", "").Replace("\n", "").Replace(" ", "").Trim()).ToList();
+                foreach (var text in texts)
                 {
-                    // Strips brackets, newlines and spaces from the value's text. For example, a
-                    // value printing as "[ A ]" becomes "A".
-                    var text = item?.ToString().Replace("[", "").Replace("]", "").Replace("\n", "").Replace(" ", "").Trim();
-
                     var exist = requiredDocumentTypes.FirstOrDefault(s => s.DocType == text);
                     if (exist == null)
                     {
@@ -327,7 +326,7 @@ namespace Operator.Website.NativeApp.Resources.Database
                         Resources.IsRequiredDocumentTypesChnaged = true;
                     }
                 }
-                var delete = requiredDocumentTypes.Where(s => !list.Any(o => o?.ToString().Replace("[", "").Replace("]", "").Replace("\n", "").Replace(" ", "").Trim() == s.DocType));
+                var delete = requiredDocumentTypes.Where(s => !texts.Contains(s.DocType));
                 foreach (var item in delete)
                 {
                     await DatabaseHelper<RequiredDocumentTypeItem>.Database.DeleteAsync(item);
