@@ -39,10 +39,7 @@ namespace Operator.Website.NativeApp.Resources.Controls
                 Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.PropertyChanged += handler;
                 // Sets the starting height from the values already present, since the handler only
                 // runs on a later change.
-                if (SafeAreaPosition == SafeAreaPositionEnum.Top)
-                    HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
-                else if (SafeAreaPosition == SafeAreaPositionEnum.Bottom)
-                    HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
+                SetHeightForPosition();
 
                 // A dynamic resource keeps the background in step if the navigation bar colour
                 // resource is replaced.
@@ -57,18 +54,19 @@ namespace Operator.Website.NativeApp.Resources.Controls
 
         public static readonly BindableProperty SafeAreaPositionProperty =
             BindableProperty.Create("SafeAreaPosition", typeof(SafeAreaPositionEnum), typeof(SafeAreaControl), null,
-                BindingMode.OneWay, propertyChanged: (b, o, n) =>
-                {
-                    var control = (SafeAreaControl)b;
-                    if ((SafeAreaPositionEnum)n == SafeAreaPositionEnum.Top)
-                        control.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
-                    else if ((SafeAreaPositionEnum)n == SafeAreaPositionEnum.Bottom)
-                        control.HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
-                });
+                BindingMode.OneWay, propertyChanged: (b, o, n) => ((SafeAreaControl)b).SetHeightForPosition());
         public SafeAreaPositionEnum SafeAreaPosition
         {
             get { return (SafeAreaPositionEnum)GetValue(SafeAreaPositionProperty); }
             set { SetValue(SafeAreaPositionProperty, value); }
+        }
+
+        private void SetHeightForPosition()
+        {
+            if (SafeAreaPosition == SafeAreaPositionEnum.Top)
+                HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
+            else if (SafeAreaPosition == SafeAreaPositionEnum.Bottom)
+                HeightRequest = Operator.Website.NativeApp.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
         }
     }
 }
