@@ -79,8 +79,6 @@ namespace Operator.Website.NativeApp.Resources.Controls
             }
         }
 
-        bool _settingsSubscribed;
-
         void SettingsChanged(string name)
         {
             if (name == nameof(Settings.CurrentLanguage))
@@ -144,17 +142,12 @@ namespace Operator.Website.NativeApp.Resources.Controls
                 {
                     if (w.PropertyName != nameof(Element.Parent) || !(q is Element element))
                         return;
-                    if (element.Parent != null && !_settingsSubscribed)
+                    Settings.OnSettingsChanged -= SettingsChanged;
+                    if (element.Parent != null)
                     {
                         Settings.OnSettingsChanged += SettingsChanged;
-                        _settingsSubscribed = true;
                         if (TextKey != null)
                             Text = LanguageHelper.GetString(TextKey);
-                    }
-                    else if (element.Parent == null && _settingsSubscribed)
-                    {
-                        Settings.OnSettingsChanged -= SettingsChanged;
-                        _settingsSubscribed = false;
                     }
                 };
             }
