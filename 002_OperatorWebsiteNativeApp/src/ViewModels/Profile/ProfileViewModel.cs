@@ -448,10 +448,10 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                  }
                 , null);
 
-                // Credentials go in the route only when both are present; otherwise the plain
-                // sign-in page opens.
+                // Credentials go in the route, escaped, only when both are present; otherwise the
+                // plain sign-in page opens.
                 if ((username != null) && (passwrod != null))
-                    SystemResources.GoTo("SignInPage?Username=" + username + "&Password=" + passwrod);
+                    SystemResources.GoTo("SignInPage?Username=" + Uri.EscapeDataString(username) + "&Password=" + Uri.EscapeDataString(passwrod));
                 else
                     SystemResources.GoTo("SignInPage", true);
             }
@@ -637,7 +637,9 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         if (UserInfo.IsOtpOn == true)
                         {
                             // Detached in ResetTelephoneCode after a successful reset, or when
-                            // the dialog is closed.
+                            // the dialog is closed. It is attached once, however often the
+                            // button is tapped.
+                            SystemResources.Otp.OtpResultEvent -= this.OtpResultEvent;
                             SystemResources.Otp.OtpResultEvent += this.OtpResultEvent;
                             SystemResources.Otp.OpenOtp(new OtpRequestObject());
                         }
