@@ -14,6 +14,7 @@ using Operator.Website.NativeApp.Views.Common;
 using Rg.Plugins.Popup.Services;
 using Singular.CorePlatform.NativeClientAPI.Models;
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -131,15 +132,20 @@ namespace OperatorWebsiteNativeApp.Tests.App
             try
             {
                 var details = await OpenPersonalDetails();
-                var result = new TaskCompletionSource<KycActionResult>();
-                MessagingCenter.Subscribe<KycActionResult>(this, MessagingCenterProperty.KycActionResult, r => result.TrySetResult(r));
+                var results = new ConcurrentQueue<KycActionResult>();
+                MessagingCenter.Subscribe<KycActionResult>(this, MessagingCenterProperty.KycActionResult, r => results.Enqueue(r));
                 await app.Ui(() => details.DateOfBirth = new DateTime(1990, 4, 12));
                 await Task.Delay(600);
-                await app.Ui(() => details.SaveCommand.Execute(null));
+                // A double tap on Save asks for one code, and each code is sent once.
+                await app.Ui(() =>
+                {
+                    details.SaveCommand.Execute(null);
+                    details.SaveCommand.Execute(null);
+                });
                 await Steps.SubmitOtp(app, "000000");
 
-                var refusal = await result.Task.WaitAsync(TimeSpan.FromSeconds(15));
-                MessagingCenter.Unsubscribe<KycActionResult>(this, MessagingCenterProperty.KycActionResult);
+                await app.WaitFor(() => results.Count > 0, "the refusal");
+                results.TryPeek(out var refusal);
                 Assert.Equal((KycPageTypeEnum.PersonalDetail, false, StatusCode.ParameterUserPortalOtpInvalid),
                     (refusal.KycPageType, refusal.Result, refusal.StatusCode));
                 Assert.IsType<OtpAuthorizationPage>(await app.Ui(() => Shell.Current.CurrentPage));
@@ -149,6 +155,9 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Steps.SubmitCodeSent(app, "alice");
                 await app.WaitFor(() => Shell.Current.CurrentPage is PersonalInformationPage, "the personal information page");
                 Steps.Account(app, "alice", a => Assert.Equal(new DateTime(1990, 4, 12), a.BirthDate));
+                await Task.Delay(500);
+                MessagingCenter.Unsubscribe<KycActionResult>(this, MessagingCenterProperty.KycActionResult);
+                Assert.Equal(new[] { false, true }, results.Select(r => r.Result));
             }
             finally
             {

@@ -110,7 +110,12 @@ namespace OperatorWebsiteNativeApp.Tests.App
                 await Steps.Tap<MainPage>(app, () => ((OtpAuthorizationViewModel)otpPage.BindingContext).NavigateBackCommand);
                 Assert.False(await listening());
 
-                otpPage = await Steps.Tap<OtpAuthorizationPage>(app, () => profile.ResetTelephoneCodeCommand);
+                // A double tap opens one code page, and the reset leaves no listener behind.
+                otpPage = await Steps.Tap<OtpAuthorizationPage>(app, () => new Command(() =>
+                {
+                    profile.ResetTelephoneCodeCommand.Execute(null);
+                    profile.ResetTelephoneCodeCommand.Execute(null);
+                }));
                 await Steps.SubmitOtp(app, "0000");
                 await app.WaitFor(() => ((OtpAuthorizationViewModel)otpPage.BindingContext).Items.All(i => !i.IsValid), "the code refused");
                 await Steps.SubmitCodeSent(app, "alice");

@@ -325,6 +325,11 @@ namespace OperatorWebsiteNativeApp.Tests.App
             await Task.Delay(500);
             Assert.False(await app.Ui(() => signIn.IsIncorrectPasswordVisible));
             Assert.Equal("", await app.Ui(() => signIn.Password));
+
+            // The right password, with its '#', reaches the sign-in page whole.
+            await SignedOut();
+            await Open<SignInPage>(() => Profile.SignIn("alice", "Alice#2024"));
+            await app.WaitFor(() => SystemResources.Resources.IsAuthorized, "signed in with the handed-over password");
         }
 
         /// <summary>

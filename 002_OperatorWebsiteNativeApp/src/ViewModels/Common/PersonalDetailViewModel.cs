@@ -535,10 +535,12 @@ namespace Operator.Website.NativeApp.ViewModels.Common
 
                         // With OTP on, the birth date is saved later from
                         // SaveBirthDateOtpResultEvent, and that save sends the single result
-                        // message covering all steps. The handler is added on every save and
-                        // removes itself when the OTP result arrives.
+                        // message covering all steps. The handler is attached once, however often
+                        // Save is tapped, and removes itself once the birth date is saved or the code
+                        // page is closed.
                         if (UserInfo.IsOtpOn == true)
                         {
+                            SystemResources.Otp.OtpResultEvent -= SaveBirthDateOtpResultEvent;
                             SystemResources.Otp.OtpResultEvent += SaveBirthDateOtpResultEvent;
                             SystemResources.Otp.OpenOtp(new OtpRequestObject());
                         }

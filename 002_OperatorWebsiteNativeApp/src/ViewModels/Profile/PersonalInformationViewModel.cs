@@ -363,6 +363,7 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
         {
             get { return new Command( () =>
             {
+                    SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                     SystemResources.Otp.OtpResultEvent += OtpResultEvent;
                     SystemResources.Otp.OpenOtp(new OtpRequestObject());
             });

@@ -157,7 +157,9 @@ namespace Operator.Website.NativeApp.ViewModels.Profile
                         if (UserInfo.IsOtpOn == true)
                         {
                             // Subscribed before the popup opens so the result is not missed;
-                            // success or closing the popup removes it.
+                            // success or closing the popup removes it. It is attached once,
+                            // however often the button is tapped.
+                            SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                             SystemResources.Otp.OtpResultEvent += OtpResultEvent;
                             SystemResources.Otp.OpenOtp(new OtpRequestObject());
                         }

@@ -423,6 +423,7 @@ namespace Operator.Website.NativeApp.ViewModels.RecoverPassword
                             // Assumes the sent-code response always carries a UserId; .Value
                             // throws if it is null, and the outer catch only logs that.
                             UserId = result.UserId.Value;
+                            SystemResources.Otp.OtpResultEvent -= OtpResultEvent;
                             SystemResources.Otp.OtpResultEvent += OtpResultEvent;
                             var otpRequest = new OtpRequestObject
                             {
