@@ -8,11 +8,8 @@ namespace Singular.CorePlatform.NativeClientAPI.Models.CoreClient.Requests
     [DataContract]
     public struct CheckTelephoneRequest
     {
-        /// <summary>
-        /// Request name here is "checkEmail", the same name CheckEmailRequest sends.
-        /// </summary>
         [DataMember(Name = "req")]
-        public string RequestType => "checkEmail";
+        public string RequestType => "checkTelephone";
 
         [DataMember(Name = "TelephoneNumber")]
         public long TelephoneNumber { get; set; }

@@ -60,6 +60,26 @@ namespace OperatorWebsiteNativeApp.Tests.CoreClient
         }
 
         [Fact]
+        public async Task TelephoneCheckIsSentAsATelephoneCheck()
+        {
+            string body = null;
+            using (var server = new LoopbackServer(request =>
+            {
+                body = request.Body;
+                return (200, "application/json", "{\"StatusCode\":0}");
+            }))
+            {
+                var adapter = new CoreClientAdapter(new CoreClientApiConnector(server.CreateClient()));
+
+                await adapter.CheckTelephoneAsync(new CheckTelephoneRequest { TelephoneNumber = 33612345678 });
+
+                var sent = JObject.Parse(body);
+                Assert.Equal("checkTelephone", (string)sent["req"]);
+                Assert.Equal(33612345678, (long)sent["TelephoneNumber"]);
+            }
+        }
+
+        [Fact]
         public async Task NonSuccessHttpStatusIsThrownWithItsStatus()
         {
             using (var server = new LoopbackServer(request => (502, "text/html", "<html>Bad gateway</html>")))
